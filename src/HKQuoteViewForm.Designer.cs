@@ -214,6 +214,7 @@ namespace Zalrilia.Apis.QuoteView
             this.quoteChart1.ViewCount = 0;
             this.quoteChart1.MouseWheel += new System.Windows.Forms.MouseEventHandler(this.quoteChart1_myMouseWheel);
             this.quoteChart1.MouseClick += new System.Windows.Forms.MouseEventHandler(this.quoteChart1_MouseClick);
+            this.quoteChart1.ChangeMenuItem += new System.EventHandler(this.quoteChart1_ChangeMenuItem);
             // 
             // hkPriceBoard1
             // 

@@ -251,6 +251,7 @@ namespace Zalrilia.Apis.QuoteView
             QuoteGoodsManager.PriceVolumeResponse += new EventHandler<PriceVolumeRateEventArgs>(QuoteGoodsManager_PriceVolumeResponse);
 
             UserManager.UserOptionsChanged += new EventHandler(UserManager_UserOptionsChanged);
+            UserManager.InvestLogChanged += UserManager_InvestLogChanged;
             quoteChart1.CycleTypeChange += quoteChart1_CycTypeChange;
             QuoteChartManager.InvestLogClicked += QuoteChartManager_InvestLogClicked;
             priceDetailTabControl1.RelevanceDetailOpen += priceDetailTabControl1_RelevanceDetailOpen;
@@ -344,6 +345,7 @@ namespace Zalrilia.Apis.QuoteView
             QuoteGoodsManager.GoodsChangeResponse -= QuoteGoodsManager_GoodsChangeResponse;
             QuoteGoodsManager.PriceVolumeResponse -= QuoteGoodsManager_PriceVolumeResponse;
             UserManager.UserOptionsChanged -= UserManager_UserOptionsChanged;
+            UserManager.InvestLogChanged -= UserManager_InvestLogChanged;
             NewsManager.NewsResponse -= NewsManager_Response;
             quoteChart1.CycleTypeChange -= quoteChart1_CycTypeChange;
             QuoteChartManager.InvestLogClicked -= QuoteChartManager_InvestLogClicked;
@@ -518,9 +520,10 @@ namespace Zalrilia.Apis.QuoteView
         /// <param name="goods"></param>
         internal void InitGoods(QuoteGoods goods)
         {
-            // The index is reset to -1 while m_GoodsList is left as it was. If a list is already
-            // held, InitSortGoods keeps it and does not search, so navigation has no position.
+            // The index and m_GoodsList are reset, so InitSortGoods locates the goods in its
+            // exchange's list and navigation has a position.
             m_GoodsIndex = -1;
+            m_GoodsList = null;
             MainGoods = goods;
 
             InitSortGoods();
@@ -1173,7 +1176,7 @@ namespace Zalrilia.Apis.QuoteView
                 IniteKLineWindowsCount(quoteChart1.ViewCount);///当前K线窗口数
                 m_Point = e.Location;
                 InitAnalyseCyc();///初始 分析周期
-                popupMenu1.ShowPopup(e.Location);
+                popupMenu1.ShowPopup(quoteChart1.PointToScreen(e.Location));
             }
         }
         #region 右键菜单

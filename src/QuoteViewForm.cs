@@ -342,6 +342,7 @@ namespace Zalrilia.Apis.QuoteView
             QuoteGoodsManager.PriceVolumeResponse += new EventHandler<PriceVolumeRateEventArgs>(QuoteGoodsManager_PriceVolumeResponse);
 
             UserManager.UserOptionsChanged += new EventHandler(UserManager_UserOptionsChanged);
+            UserManager.InvestLogChanged += new EventHandler(UserManager_InvestLogChanged);
             quoteChart1.CycleTypeChange += new EventHandler(quoteChart1_CycTypeChange);
             //投资日志监听
             QuoteChartManager.InvestLogClicked += new EventHandler<InvestLogArgs>(QuoteChartManager_InvestLogClicked);
@@ -531,6 +532,7 @@ namespace Zalrilia.Apis.QuoteView
             QuoteGoodsManager.GoodsChangeResponse -= new EventHandler<GoodsChangeDetailEventArgs>(QuoteGoodsManager_GoodsChangeResponse);
             QuoteGoodsManager.PriceVolumeResponse -= new EventHandler<PriceVolumeRateEventArgs>(QuoteGoodsManager_PriceVolumeResponse);
             UserManager.UserOptionsChanged -= new EventHandler(UserManager_UserOptionsChanged);
+            UserManager.InvestLogChanged -= new EventHandler(UserManager_InvestLogChanged);
             NewsManager.NewsResponse -= new EventHandler<QuoteNewsEventArgs>(NewsManager_Response);
             quoteChart1.CycleTypeChange -= new EventHandler(quoteChart1_CycTypeChange);
 
@@ -693,9 +695,10 @@ namespace Zalrilia.Apis.QuoteView
         /// </summary>
         internal void InitGoods(QuoteGoods goods)
         {
-            // Without a list the index is reset so InitSortGoods can locate the goods in its
+            // Without a list the list and index are reset so InitSortGoods locates the goods in its
             // exchange's list.
             m_GoodsIndex = -1;
+            m_GoodsList = null;
             MainGoods = goods;
             InitSortGoods();
         }
@@ -1489,7 +1492,7 @@ namespace Zalrilia.Apis.QuoteView
                 IniteKLineWindowsCount(quoteChart1.ViewCount);//窗口数
                 m_Point = e.Location;
                 InitAnalyseCyc();
-                popupMenu1.ShowPopup(e.Location);
+                popupMenu1.ShowPopup(quoteChart1.PointToScreen(e.Location));
             }
         }
 

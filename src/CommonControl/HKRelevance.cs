@@ -1,0 +1,101 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+using Zalrilia.Apis.Data;
+using Zalrilia.Apis.Management;
+using H = Zalrilia.Apis.CommonControl.QuotePanelHelper;
+
+namespace Zalrilia.Apis.CommonControl
+{
+    /// <summary>News and related goods panel of the Hong Kong window.</summary>
+    public class HKRelevance : UserControl
+    {
+        private readonly ListView m_News = H.NewNewsList();
+        private readonly ListView m_Related = H.NewRelatedList("相关商品");
+        private QuoteGoods m_Goods;
+        private QuoteGoods m_FocusGoods;
+        private int m_VisibleNews;
+
+        public HKRelevance()
+        {
+            BackColor = Color.Black;
+            ForeColor = Color.WhiteSmoke;
+
+            Controls.Add(H.NewSideBySide("tblBody", m_News, m_Related, 60));
+
+            m_VisibleNews = H.RowsFitting(m_News);
+            m_News.Resize += delegate { CountVisibleNews(); };
+            H.OnGesture(m_News, false, p => H.RowAt(m_News, p, false), r => H.Raise(UrlClick, this, new UriEventArgs(((QuoteNews)r.Tag).Uri)));
+            H.OnGesture(m_Related, true, p => H.RowAt(m_Related, p, true), OnRelatedOpen);
+        }
+
+        /// <summary>Raised on a click (or activation) of a news row.</summary>
+        public event EventHandler<UriEventArgs> UrlClick;
+
+        /// <summary>Raised on a double click on a related goods, which becomes the FocusGoods.</summary>
+        public event EventHandler FocusGoodsChanged;
+
+        /// <summary>Raised when the number of news rows that fit changed.</summary>
+        public event EventHandler VisibleNewsCountChanged;
+
+        /// <summary>The goods whose related goods are listed; its news come through ResponseNews.</summary>
+        public QuoteGoods Goods
+        {
+            get { return m_Goods; }
+            set
+            {
+                m_Goods = value;
+                H.ShowNews(m_News, null);
+                H.ShowRelated(m_Related, value == null ? null : QuoteCategoryManager.SelectRelatedGoods(value));
+                FocusGoods = null;
+            }
+        }
+
+        /// <summary>The related goods chosen; setting it selects its row.</summary>
+        public QuoteGoods FocusGoods
+        {
+            get { return m_FocusGoods; }
+            set
+            {
+                m_FocusGoods = value;
+                foreach (ListViewItem row in m_Related.Items)
+                {
+                    row.Selected = row.Tag.Equals(value);
+                }
+            }
+        }
+
+        /// <summary>How many news rows fit in the news list (at least one).</summary>
+        public int VisibleNews
+        {
+            get { return m_VisibleNews; }
+        }
+
+        public void NewsClear()
+        {
+            H.ShowNews(m_News, null);
+        }
+
+        public void ResponseNews(List<QuoteNews> news)
+        {
+            H.ShowNews(m_News, news);
+        }
+
+        private void CountVisibleNews()
+        {
+            int count = H.RowsFitting(m_News);
+            if (count != m_VisibleNews)
+            {
+                m_VisibleNews = count;
+                H.Raise(VisibleNewsCountChanged, this);
+            }
+        }
+
+        private void OnRelatedOpen(ListViewItem row)
+        {
+            FocusGoods = (QuoteGoods)row.Tag;
+            H.Raise(FocusGoodsChanged, this);
+        }
+    }
+}

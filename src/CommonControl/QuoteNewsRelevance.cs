@@ -1,0 +1,177 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using Zalrilia.Apis.CommonControl.Quote;
+using Zalrilia.Apis.Data;
+using Zalrilia.Apis.Management;
+using H = Zalrilia.Apis.CommonControl.QuotePanelHelper;
+
+namespace Zalrilia.Apis.CommonControl
+{
+    /// <summary>
+    /// Bottom panel of the chart window: a header line (title and the 关联报价 link), and below
+    /// it the goods' news beside its related goods (the other goods of its category).
+    /// </summary>
+    public class QuoteNewsRelevance : UserControl
+    {
+        private const int HeaderHeight = 19;
+
+        private readonly Label m_Title = H.NewLabel("lblTitle", "相关资讯", DockStyle.Fill);
+        private readonly LinkLabel m_Relevance = H.NewRelevanceLink();
+        private readonly TableLayoutPanel m_Body;
+        private readonly ListView m_News = H.NewNewsList();
+        private readonly ListView m_Related = H.NewRelatedList("关联商品");
+        private QuoteGoods m_Goods;
+        private List<QuoteGoods> m_RelatedGoods;
+        private int m_VisibleNews;
+        private RelevancePanelState m_State = RelevancePanelState.Expanded;
+        private int m_ExpandedHeight;
+
+        public QuoteNewsRelevance()
+        {
+            BackColor = Color.Black;
+            ForeColor = Color.WhiteSmoke;
+
+            m_Body = H.NewSideBySide("tblBody", m_News, m_Related, 55);
+            Controls.Add(m_Body);
+            Controls.Add(H.NewHeader(HeaderHeight, m_Title, m_Relevance));
+
+            m_VisibleNews = H.RowsFitting(m_News);
+            m_News.Resize += delegate { CountVisibleNews(); };
+            H.OnGesture(m_News, false, p => H.RowAt(m_News, p, false), r => H.Raise(UrlClick, this, new UriEventArgs(((QuoteNews)r.Tag).Uri)));
+            H.OnGesture(m_Related, true, p => H.RowAt(m_Related, p, true), r => H.Raise(FocusedRowOpen, this));
+            H.OnGesture(m_Relevance, false, p => m_Relevance, l => H.Raise(RelevanceDetailOpen, this, new RelevanceExpress(m_Goods)));
+        }
+
+        /// <summary>Raised when the related goods listed changed.</summary>
+        public event EventHandler VisibleGoodsChanged;
+
+        /// <summary>Raised on a click on the header's 关联报价 link.</summary>
+        public event EventHandler<RelevanceExpress> RelevanceDetailOpen;
+
+        /// <summary>Raised on a double click on a related goods (then the FocusedGoods).</summary>
+        public event EventHandler FocusedRowOpen;
+
+        /// <summary>Raised when the number of news rows that fit changed.</summary>
+        public event EventHandler VisibleNewsCountChanged;
+
+        /// <summary>Raised on a click (or activation) of a news row.</summary>
+        public event EventHandler<UriEventArgs> UrlClick;
+
+        /// <summary>The goods whose news and related goods are shown.</summary>
+        public QuoteGoods Goods
+        {
+            get { return m_Goods; }
+            set
+            {
+                m_Goods = value;
+                m_Title.Text = value == null ? "相关资讯" : value.Name + " 相关资讯";
+                H.ShowNews(m_News, null);
+                List<QuoteGoods> related = value == null ? null : QuoteCategoryManager.SelectRelatedGoods(value);
+                bool changed = related == null || m_RelatedGoods == null
+                    ? related != m_RelatedGoods : !related.SequenceEqual(m_RelatedGoods);
+                m_RelatedGoods = related;
+                H.ShowRelated(m_Related, related);
+                if (changed)
+                {
+                    H.Raise(VisibleGoodsChanged, this);
+                }
+            }
+        }
+
+        /// <summary>The related goods listed; null while there is no goods.</summary>
+        public ReadOnlyCollection<QuoteGoods> VisibleGoods
+        {
+            get { return m_RelatedGoods == null ? null : m_RelatedGoods.AsReadOnly(); }
+        }
+
+        /// <summary>How many news rows fit in the news list (at least one).</summary>
+        public int VisibleNews
+        {
+            get { return m_VisibleNews; }
+        }
+
+        /// <summary>The selected related goods, or null.</summary>
+        public QuoteGoods FocusedGoods
+        {
+            get
+            {
+                ListViewItem row = H.Current(m_Related);
+                return row == null ? null : (QuoteGoods)row.Tag;
+            }
+        }
+
+        /// <summary>Shows the news of the goods.</summary>
+        public void ResponseNews(List<QuoteNews> news)
+        {
+            H.ShowNews(m_News, news);
+        }
+
+        /// <summary>Collapsed shows only the header line; Expanded gives the panel its height back.</summary>
+        public void SetState(RelevancePanelState state)
+        {
+            if (state == m_State)
+            {
+                return;
+            }
+            if (state == RelevancePanelState.Collapsed)
+            {
+                m_ExpandedHeight = Height;
+                m_State = state;
+                m_Body.Visible = false;
+                Height = MinimumSize.Height > 0 ? MinimumSize.Height : HeaderHeight;
+            }
+            else
+            {
+                Height = Math.Max(m_ExpandedHeight, HeaderHeight * 3);
+                m_Body.Visible = true;
+                m_State = state;
+                CountVisibleNews();
+            }
+        }
+
+        /// <summary>Lays the panel out again for the user's options.</summary>
+        public void UserOperationChange()
+        {
+            PerformLayout();
+            H.FitColumns(m_News);
+            H.FitColumns(m_Related);
+            CountVisibleNews();
+            Invalidate(true);
+        }
+
+        /// <summary>Shows the new last price of a related goods that traded.</summary>
+        public void UpdateTik(UpdateTikQuoteEventArgs e)
+        {
+            if (e != null && e.Goods != null && e.Tiks != null && e.Tiks.Count > 0)
+            {
+                H.UpdateRelated(m_Related, e.Goods, e.Tiks[e.Tiks.Count - 1].Price);
+            }
+        }
+
+        /// <summary>Shows the new last prices of the related goods that traded.</summary>
+        public void UpdateLastTik(UpdateLastTikEventArgs e)
+        {
+            if (e != null && e.QuoteTiks != null)
+            {
+                foreach (LastTikQuote tik in e.QuoteTiks)
+                {
+                    H.UpdateRelated(m_Related, tik.Goods, tik.Price);
+                }
+            }
+        }
+
+        private void CountVisibleNews()
+        {
+            int count = H.RowsFitting(m_News);
+            if (m_State == RelevancePanelState.Expanded && count != m_VisibleNews)
+            {
+                m_VisibleNews = count;
+                H.Raise(VisibleNewsCountChanged, this);
+            }
+        }
+    }
+}

@@ -1,0 +1,43 @@
+namespace Zalrilia.Apis.QuoteView.Properties
+{
+    using System.Globalization;
+    using System.Resources;
+
+    /// <summary>
+    /// Strongly typed access to Resources.resx.
+    /// </summary>
+    internal static class Resources
+    {
+        private static ResourceManager resourceMan;
+
+        internal static ResourceManager ResourceManager
+        {
+            get
+            {
+                if (resourceMan == null)
+                {
+                    resourceMan = new ResourceManager("Zalrilia.Apis.QuoteView.Properties.Resources", typeof(Resources).Assembly);
+                }
+                return resourceMan;
+            }
+        }
+
+        internal static CultureInfo Culture { get; set; }
+
+        /// <summary>
+        /// Window title with the goods name as {0}.
+        /// </summary>
+        internal static string QuoteViewFormText
+        {
+            get { return ResourceManager.GetString("QuoteViewFormText", Culture); }
+        }
+
+        /// <summary>
+        /// Window title before a goods is shown.
+        /// </summary>
+        internal static string QuoteViewFormTextNormal
+        {
+            get { return ResourceManager.GetString("QuoteViewFormTextNormal", Culture); }
+        }
+    }
+}
