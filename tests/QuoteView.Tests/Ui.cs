@@ -85,18 +85,19 @@ namespace QuoteView.Tests
         }
 
         /// <summary>
-        /// Waits for an open form of type T (a modal dialog) and returns it.
+        /// Waits for a visible open form with that name or type name (a modal dialog; a message
+        /// box is a "MessageBoxForm" under Mono) and returns it.
         /// </summary>
-        public static T WaitForForm<T>() where T : Form
+        public static Form WaitForForm(string name)
         {
-            T found = null;
+            Form found = null;
             WaitFor(delegate
             {
                 foreach (Form form in Application.OpenForms)
                 {
-                    if (form is T && form.Visible)
+                    if ((form.Name == name || form.GetType().Name == name) && form.Visible)
                     {
-                        found = (T)form;
+                        found = form;
                     }
                 }
                 return found != null;
