@@ -31,6 +31,7 @@ namespace Zalrilia.Apis.CommonControl
             Panel header = H.NewHeader(24, m_Name, m_Code);
 
             TableLayoutPanel lists = new TableLayoutPanel { Name = "tblLists", Dock = DockStyle.Fill, ColumnCount = 1, RowCount = 4 };
+            lists.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100));
             lists.RowStyles.Add(new RowStyle(SizeType.Absolute, 20));
             lists.RowStyles.Add(new RowStyle(SizeType.Percent, 60));
             lists.RowStyles.Add(new RowStyle(SizeType.Absolute, 20));
