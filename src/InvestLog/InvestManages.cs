@@ -68,10 +68,6 @@ namespace Zalrilia.Apis.InvestLog
         /// </summary>
         public static Form OpenBrowseInvestLog(InvestLogs log)
         {
-            if (log == null)
-            {
-                throw new ArgumentNullException("log");
-            }
             return new InvestLogBrowseForm(log);
         }
 
