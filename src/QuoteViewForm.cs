@@ -695,8 +695,8 @@ namespace Zalrilia.Apis.QuoteView
         /// </summary>
         internal void InitGoods(QuoteGoods goods)
         {
-            // Without a list the list and index are reset so InitSortGoods locates the goods in its
-            // exchange's list.
+            // The list and index are reset so InitSortGoods locates the goods in its exchange's
+            // list.
             m_GoodsIndex = -1;
             m_GoodsList = null;
             MainGoods = goods;
