@@ -39,7 +39,7 @@ namespace Zalrilia.Apis.CommonControl
         public void AddDelWareList(string wares)
         {
             m_List.Items.Clear();
-            foreach (string entry in (wares ?? string.Empty).Split(';'))
+            foreach (string entry in wares.Split(';'))
             {
                 string[] parts = entry.Split(',');
                 QuoteGoods goods = parts.Length < 2 ? null : QuoteCategoryManager.FindGoods(parts[0].Trim(), parts[1].Trim());

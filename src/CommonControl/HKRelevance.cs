@@ -26,11 +26,11 @@ namespace Zalrilia.Apis.CommonControl
 
             m_VisibleNews = H.RowsFitting(m_News);
             m_News.Resize += delegate { CountVisibleNews(); };
-            H.OnGesture(m_News, false, p => H.RowAt(m_News, p, false), r => H.Raise(UrlClick, this, new UriEventArgs(((QuoteNews)r.Tag).Uri)));
-            H.OnGesture(m_Related, true, p => H.RowAt(m_Related, p, true), OnRelatedOpen);
+            H.OnGesture(m_News, false, p => H.RowAt(m_News, p), r => H.Raise(UrlClick, this, new UriEventArgs(((QuoteNews)r.Tag).Uri)));
+            H.OnGesture(m_Related, true, p => H.RowAt(m_Related, p), OnRelatedOpen);
         }
 
-        /// <summary>Raised on a click (or activation) of a news row.</summary>
+        /// <summary>Raised on a click on a news row.</summary>
         public event EventHandler<UriEventArgs> UrlClick;
 
         /// <summary>Raised on a double click on a related goods, which becomes the FocusGoods.</summary>

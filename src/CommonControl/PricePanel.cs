@@ -94,7 +94,7 @@ namespace Zalrilia.Apis.CommonControl
 
         public void SetPriceVolume(PriceVolumeRateEventArgs e)
         {
-            if (e != null && H.IsFor(m_Goods, e.Goods))
+            if (H.IsFor(m_Goods, e.Goods))
             {
                 H.ShowPriceVolume(m_PriceVolume, m_Goods, e.Volumes);
             }
@@ -103,7 +103,7 @@ namespace Zalrilia.Apis.CommonControl
         /// <summary>Shows the goods' trades of the day and its last price.</summary>
         public void UpdateTik(UpdateTikQuoteEventArgs e)
         {
-            if (e != null && H.IsFor(m_Goods, e.Goods) && e.Tiks != null)
+            if (H.IsFor(m_Goods, e.Goods))
             {
                 H.ShowTrades(m_Trades, m_Goods, e.Tiks);
                 H.ShowQuote(m_Fields, m_Goods, e.Tiks.Count > 0 ? e.Tiks[e.Tiks.Count - 1].Price : m_Goods.Last);
@@ -113,7 +113,7 @@ namespace Zalrilia.Apis.CommonControl
         /// <summary>Adds the newest trade and shows its price.</summary>
         public void UpdateLastTik(LastTikQuote tik)
         {
-            if (tik != null && H.IsFor(m_Goods, tik.Goods))
+            if (H.IsFor(m_Goods, tik.Goods))
             {
                 H.AddTrade(m_Trades, m_Goods, tik);
                 H.ShowQuote(m_Fields, m_Goods, tik.Price);
@@ -123,7 +123,7 @@ namespace Zalrilia.Apis.CommonControl
         /// <summary>Shows 涨跌 and 涨幅 from the reply.</summary>
         public void SetGoodsChange(GoodsChangeDetailEventArgs e)
         {
-            if (e != null && H.IsFor(m_Goods, e.Goods))
+            if (H.IsFor(m_Goods, e.Goods))
             {
                 H.SetText(m_Fields[1], H.Signed(m_Goods, e.Change), H.ColorOf(e.Change));
                 H.SetText(m_Fields[2], H.Rate(e.ChangeRate), H.ColorOf(e.Change));

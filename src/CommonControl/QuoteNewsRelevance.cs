@@ -41,8 +41,8 @@ namespace Zalrilia.Apis.CommonControl
 
             m_VisibleNews = H.RowsFitting(m_News);
             m_News.Resize += delegate { CountVisibleNews(); };
-            H.OnGesture(m_News, false, p => H.RowAt(m_News, p, false), r => H.Raise(UrlClick, this, new UriEventArgs(((QuoteNews)r.Tag).Uri)));
-            H.OnGesture(m_Related, true, p => H.RowAt(m_Related, p, true), r => H.Raise(FocusedRowOpen, this));
+            H.OnGesture(m_News, false, p => H.RowAt(m_News, p), r => H.Raise(UrlClick, this, new UriEventArgs(((QuoteNews)r.Tag).Uri)));
+            H.OnGesture(m_Related, true, p => H.RowAt(m_Related, p), r => H.Raise(FocusedRowOpen, this));
             H.OnGesture(m_Relevance, false, p => m_Relevance, l => H.Raise(RelevanceDetailOpen, this, new RelevanceExpress(m_Goods)));
         }
 
@@ -58,7 +58,7 @@ namespace Zalrilia.Apis.CommonControl
         /// <summary>Raised when the number of news rows that fit changed.</summary>
         public event EventHandler VisibleNewsCountChanged;
 
-        /// <summary>Raised on a click (or activation) of a news row.</summary>
+        /// <summary>Raised on a click on a news row.</summary>
         public event EventHandler<UriEventArgs> UrlClick;
 
         /// <summary>The goods whose news and related goods are shown.</summary>
@@ -146,7 +146,7 @@ namespace Zalrilia.Apis.CommonControl
         /// <summary>Shows the new last price of a related goods that traded.</summary>
         public void UpdateTik(UpdateTikQuoteEventArgs e)
         {
-            if (e != null && e.Goods != null && e.Tiks != null && e.Tiks.Count > 0)
+            if (e.Tiks.Count > 0)
             {
                 H.UpdateRelated(m_Related, e.Goods, e.Tiks[e.Tiks.Count - 1].Price);
             }
@@ -155,12 +155,9 @@ namespace Zalrilia.Apis.CommonControl
         /// <summary>Shows the new last prices of the related goods that traded.</summary>
         public void UpdateLastTik(UpdateLastTikEventArgs e)
         {
-            if (e != null && e.QuoteTiks != null)
+            foreach (LastTikQuote tik in e.QuoteTiks)
             {
-                foreach (LastTikQuote tik in e.QuoteTiks)
-                {
-                    H.UpdateRelated(m_Related, tik.Goods, tik.Price);
-                }
+                H.UpdateRelated(m_Related, tik.Goods, tik.Price);
             }
         }
 

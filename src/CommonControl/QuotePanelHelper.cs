@@ -395,13 +395,12 @@ namespace Zalrilia.Apis.CommonControl
         }
 
         /// <summary>
-        /// The row under the point; without a point (a plain event), or with no row there when
-        /// <paramref name="orSelected"/>, the selected row. The row found is selected.
+        /// The row under the point or, without a point (a double click), the selected row; the
+        /// row found is selected.
         /// </summary>
-        internal static ListViewItem RowAt(ListView list, Point? point, bool orSelected)
+        internal static ListViewItem RowAt(ListView list, Point? point)
         {
-            ListViewItem row = point.HasValue ? list.GetItemAt(point.Value.X, point.Value.Y) : null;
-            row = row ?? (!point.HasValue || orSelected ? Current(list) : null);
+            ListViewItem row = point.HasValue ? list.GetItemAt(point.Value.X, point.Value.Y) : Current(list);
             if (row != null)
             {
                 row.Selected = true;
@@ -411,52 +410,37 @@ namespace Zalrilia.Apis.CommonControl
         }
 
         /// <summary>
-        /// Runs <paramref name="action"/> on the target of a user gesture on the control: a click
-        /// (left MouseClick; for a list also ItemActivate, for a link also Click and LinkClicked) or, when
-        /// <paramref name="twice"/>, a double click (left MouseDoubleClick or DoubleClick).
-        /// <paramref name="target"/> gets the mouse point (null for the plain events) and returns
-        /// null when nothing is hit. The several events one real gesture raises on the same
-        /// target run the action once.
+        /// Runs <paramref name="action"/> on the target of a user gesture on the control: when
+        /// <paramref name="twice"/> a double click, else a left click (on a link, a click of the
+        /// link). <paramref name="target"/> gets the mouse point (null for a double click or a
+        /// link) and returns null when nothing is hit.
         /// </summary>
         internal static void OnGesture<T>(Control control, bool twice, Func<Point?, T> target, Action<T> action) where T : class
         {
-            T lastTarget = null;
-            string lastKind = null;
-            int lastTime = 0;
-            Action<string, T> raise = delegate (string kind, T hit)
+            Action<T> run = delegate (T hit)
             {
-                bool sameGesture = hit != null && hit == lastTarget && kind != lastKind
-                    && unchecked(Environment.TickCount - lastTime) <= SystemInformation.DoubleClickTime;
-                lastTarget = hit;
-                lastKind = kind;
-                lastTime = Environment.TickCount;
-                if (hit != null && !sameGesture)
+                if (hit != null)
                 {
                     action(hit);
                 }
             };
-            MouseEventHandler mouse = delegate (object sender, MouseEventArgs e)
-            {
-                if (e.Button == MouseButtons.Left)
-                {
-                    raise("mouse", target(e.Location));
-                }
-            };
             if (twice)
             {
-                control.MouseDoubleClick += mouse;
-                control.DoubleClick += delegate { raise("plain", target(null)); };
-                return;
+                control.DoubleClick += delegate { run(target(null)); };
             }
-            control.MouseClick += mouse;
-            if (control is ListView)
+            else if (control is LinkLabel)
             {
-                ((ListView)control).ItemActivate += delegate { raise("activate", target(null)); };
+                ((LinkLabel)control).LinkClicked += delegate { run(target(null)); };
             }
-            if (control is LinkLabel)
+            else
             {
-                control.Click += delegate { raise("plain", target(null)); };
-                ((LinkLabel)control).LinkClicked += delegate { raise("link", target(null)); };
+                control.MouseClick += delegate (object sender, MouseEventArgs e)
+                {
+                    if (e.Button == MouseButtons.Left)
+                    {
+                        run(target(e.Location));
+                    }
+                };
             }
         }
     }

@@ -94,8 +94,6 @@ namespace Zalrilia.Apis.Data
     /// </summary>
     public class GroupConfig
     {
-        public string ExchangeCode { get; set; }
-
         public string Name { get; set; }
 
         /// <summary>

@@ -25,7 +25,7 @@ namespace Zalrilia.Apis.InvestLog
             Label goodsLabel = new Label();
             goodsLabel.Name = "lblGoods";
             goodsLabel.AutoSize = true;
-            goodsLabel.Text = goods == null ? string.Empty : goods.ToString();
+            goodsLabel.Text = goods.ToString();
             m_Caption.Name = "txtCaption";
             m_Caption.MaxLength = 50;
             m_Content.Name = "txtContent";
@@ -45,11 +45,6 @@ namespace Zalrilia.Apis.InvestLog
         private void Save_Click(object sender, EventArgs e)
         {
             string caption = m_Caption.Text.Trim();
-            if (m_Goods == null)
-            {
-                MessageDialog.Show(this, "没有商品，不能保存日志！");
-                return;
-            }
             if (caption.Length == 0)
             {
                 MessageDialog.Show(this, "请输入日志标题！");

@@ -158,7 +158,6 @@ namespace Zalrilia.Apis.Management
                     return;
                 }
                 config = new GroupConfig();
-                config.ExchangeCode = goods.ExchangeCode;
                 config.Name = row["Name"].ToString();
                 config.TradeTime = row["TradeTime"].ToString();
                 m_Configs[goods.ExchangeCode] = config;

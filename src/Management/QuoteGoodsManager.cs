@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
+using Zalrilia.Apis.CommonControl;
 using Zalrilia.Apis.Data;
 using Zalrilia.Apis.QuoteView;
 
@@ -220,7 +221,7 @@ namespace Zalrilia.Apis.Management
 
         /// <summary>
         /// A news address is to be opened; the client shows it in its own browser.
-        /// Without a handler the system's browser opens it.
+        /// Without a handler the system's browser opens it, or the address is shown.
         /// </summary>
         public static event EventHandler<UriEventArgs> OpenUrl;
 
@@ -250,7 +251,15 @@ namespace Zalrilia.Apis.Management
             }
             else
             {
-                System.Diagnostics.Process.Start(uri.AbsoluteUri);
+                try
+                {
+                    System.Diagnostics.Process.Start(uri.AbsoluteUri);
+                }
+                catch (System.ComponentModel.Win32Exception)
+                {
+                    // No browser on this machine: the user gets the address instead.
+                    MessageDialog.Show(null, "无法打开链接：" + uri.AbsoluteUri);
+                }
             }
         }
 

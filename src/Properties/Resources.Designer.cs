@@ -1,6 +1,5 @@
 namespace Zalrilia.Apis.QuoteView.Properties
 {
-    using System.Globalization;
     using System.Resources;
 
     /// <summary>
@@ -22,14 +21,12 @@ namespace Zalrilia.Apis.QuoteView.Properties
             }
         }
 
-        internal static CultureInfo Culture { get; set; }
-
         /// <summary>
         /// Window title with the goods name as {0}.
         /// </summary>
         internal static string QuoteViewFormText
         {
-            get { return ResourceManager.GetString("QuoteViewFormText", Culture); }
+            get { return ResourceManager.GetString("QuoteViewFormText"); }
         }
 
         /// <summary>
@@ -37,7 +34,7 @@ namespace Zalrilia.Apis.QuoteView.Properties
         /// </summary>
         internal static string QuoteViewFormTextNormal
         {
-            get { return ResourceManager.GetString("QuoteViewFormTextNormal", Culture); }
+            get { return ResourceManager.GetString("QuoteViewFormTextNormal"); }
         }
     }
 }

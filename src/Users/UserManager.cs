@@ -124,7 +124,7 @@ namespace Zalrilia.Apis.Users
 
         private static IEnumerable<Plate> Plates()
         {
-            return QuoteCategoryManager.CustomPlate ?? new List<Plate>();
+            return QuoteCategoryManager.CustomPlate;
         }
 
         private static Plate FindPlate(string code)
@@ -203,9 +203,9 @@ namespace Zalrilia.Apis.Users
                     MessageDialog.Show(this, "请输入板块名称！");
                     return;
                 }
-                if (plates == null || plates.Exists(p => p.Name == name))
+                if (plates.Exists(p => p.Name == name))
                 {
-                    MessageDialog.Show(this, plates == null ? "板块不可用！" : "板块名称已存在！");
+                    MessageDialog.Show(this, "板块名称已存在！");
                     return;
                 }
                 string code;

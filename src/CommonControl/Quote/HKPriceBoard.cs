@@ -76,7 +76,7 @@ namespace Zalrilia.Apis.CommonControl.Quote
         /// <summary>Counts the volume at each price from the goods' trades of the day.</summary>
         public void UpdateTik(UpdateTikQuoteEventArgs e)
         {
-            if (e == null || !H.IsFor(m_Goods, e.Goods) || e.Tiks == null)
+            if (!H.IsFor(m_Goods, e.Goods))
             {
                 return;
             }
@@ -92,7 +92,7 @@ namespace Zalrilia.Apis.CommonControl.Quote
         /// <summary>Adds the newest trade, unless already counted, and centres the ladder on its price.</summary>
         public void UpdateLastTik(LastTikQuote tik)
         {
-            if (tik == null || !H.IsFor(m_Goods, tik.Goods))
+            if (!H.IsFor(m_Goods, tik.Goods))
             {
                 return;
             }

@@ -47,7 +47,7 @@ namespace Zalrilia.Apis.CommonControl.Quote
         /// <summary>Shows the quote fields with the last trade of the day as the last price.</summary>
         public void UpdatePriceCardTik(UpdateTikQuoteEventArgs e)
         {
-            if (e != null && H.IsFor(m_Goods, e.Goods) && e.Tiks != null)
+            if (H.IsFor(m_Goods, e.Goods))
             {
                 H.ShowQuote(m_Fields, m_Goods, e.Tiks.Count > 0 ? e.Tiks[e.Tiks.Count - 1].Price : m_Goods.Last);
             }
@@ -56,7 +56,7 @@ namespace Zalrilia.Apis.CommonControl.Quote
         /// <summary>Shows the quote fields with the trade's price as the last price.</summary>
         public void UpdatePriceCardLastTik(LastTikQuote tik)
         {
-            if (tik != null && H.IsFor(m_Goods, tik.Goods))
+            if (H.IsFor(m_Goods, tik.Goods))
             {
                 H.ShowQuote(m_Fields, m_Goods, tik.Price);
             }

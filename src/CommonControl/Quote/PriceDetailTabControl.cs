@@ -81,7 +81,7 @@ namespace Zalrilia.Apis.CommonControl.Quote
 
         public void SetPriceVolume(PriceVolumeRateEventArgs e)
         {
-            if (e != null && H.IsFor(m_Goods, e.Goods))
+            if (H.IsFor(m_Goods, e.Goods))
             {
                 H.ShowPriceVolume(m_PriceVolume, m_Goods, e.Volumes);
             }
@@ -90,7 +90,7 @@ namespace Zalrilia.Apis.CommonControl.Quote
         /// <summary>Shows the goods' trades of the day.</summary>
         public void UpdateTik(UpdateTikQuoteEventArgs e)
         {
-            if (e != null && H.IsFor(m_Goods, e.Goods) && e.Tiks != null)
+            if (H.IsFor(m_Goods, e.Goods))
             {
                 H.ShowTrades(m_Trades, m_Goods, e.Tiks);
             }
@@ -99,7 +99,7 @@ namespace Zalrilia.Apis.CommonControl.Quote
         /// <summary>Adds the newest trade.</summary>
         public void UpdateLastTik(LastTikQuote tik)
         {
-            if (tik != null && H.IsFor(m_Goods, tik.Goods))
+            if (H.IsFor(m_Goods, tik.Goods))
             {
                 H.AddTrade(m_Trades, m_Goods, tik);
             }
@@ -108,7 +108,7 @@ namespace Zalrilia.Apis.CommonControl.Quote
         /// <summary>Shows the change line from the reply.</summary>
         public void SetGoodsChange(GoodsChangeDetailEventArgs e)
         {
-            if (e != null && H.IsFor(m_Goods, e.Goods))
+            if (H.IsFor(m_Goods, e.Goods))
             {
                 ShowChange(m_Goods.PreClose + e.Change, e.Change, e.ChangeRate);
             }
