@@ -85,10 +85,15 @@ namespace Zalrilia.Apis.CommonControl
 
         /// <summary>
         /// Shows the box seeded with the typed key and returns the chosen entry, or a result
-        /// without HasResult when the user cancels. Never null.
+        /// without HasResult when the user cancels. Never null. A key typed with Alt or Control
+        /// held is a shortcut: no box opens and there is no result.
         /// </summary>
         public static KeysWizardResult ShowDialog(IWin32Window owner, KeyPressEventArgs e, KeysWizardFilters filters)
         {
+            if ((Control.ModifierKeys & (Keys.Alt | Keys.Control)) != 0)
+            {
+                return KeysWizardResult.None;
+            }
             string seed = e == null || char.IsControl(e.KeyChar) ? string.Empty : e.KeyChar.ToString();
             using (WizardForm form = new WizardForm(filters, seed))
             {

@@ -14,6 +14,7 @@ namespace Zalrilia.Apis.Management
     public static class QuoteGoodsManager
     {
         private static readonly Dictionary<object, GoodsKeyedCollection> m_Subscriptions = new Dictionary<object, GoodsKeyedCollection>();
+        private static readonly Dictionary<object, QuoteGoods> m_MainGoods = new Dictionary<object, QuoteGoods>();
 
         /// <summary>
         /// A goods' quote fields changed.
@@ -43,18 +44,28 @@ namespace Zalrilia.Apis.Management
         public static event EventHandler<PriceVolumeRateEventArgs> PriceVolumeResponse;
 
         /// <summary>
-        /// Replaces the key's subscription set; goods new to it are subscribed at the server.
+        /// While the key's main goods stays the same the goods are added to the key's set (a
+        /// window subscribes its related goods and its overlays in separate calls); a new main
+        /// goods replaces the set. Goods new to it are subscribed at the server.
         /// </summary>
         public static void AddGoods(object key, GoodsKeyedCollection goods, QuoteGoods mainGoods)
         {
             GoodsKeyedCollection old;
+            QuoteGoods oldMain;
             m_Subscriptions.TryGetValue(key, out old);
-            m_Subscriptions[key] = goods;
+            m_MainGoods.TryGetValue(key, out oldMain);
+            GoodsKeyedCollection set = old != null && mainGoods.Equals(oldMain) ? old : goods;
+            m_Subscriptions[key] = set;
+            m_MainGoods[key] = mainGoods;
             foreach (QuoteGoods item in goods)
             {
                 if (old == null || !old.Contains(item))
                 {
                     QuoteServer.Subscribe(item);
+                }
+                if (!set.Contains(item))
+                {
+                    set.Add(item);
                 }
             }
         }
@@ -62,6 +73,7 @@ namespace Zalrilia.Apis.Management
         public static void Remove(object key)
         {
             m_Subscriptions.Remove(key);
+            m_MainGoods.Remove(key);
         }
 
         /// <summary>

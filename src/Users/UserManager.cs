@@ -31,12 +31,10 @@ namespace Zalrilia.Apis.Users
 
         private static int m_PlateNumber;
 
-#pragma warning disable 67
         /// <summary>
-        /// Raised by the client's options dialog, which is outside this module.
+        /// Raised when the user's options (ApplicationOptions.Default) changed.
         /// </summary>
         public static event EventHandler UserOptionsChanged;
-#pragma warning restore 67
 
         /// <summary>
         /// Raised when an investment log was added.
@@ -46,6 +44,19 @@ namespace Zalrilia.Apis.Users
         internal static void OnInvestLogChanged()
         {
             EventHandler handler = InvestLogChanged;
+            if (handler != null)
+            {
+                handler(null, EventArgs.Empty);
+            }
+        }
+
+        /// <summary>
+        /// Raises UserOptionsChanged; the client's options dialog, which is outside this module,
+        /// calls it after it changed ApplicationOptions.Default.
+        /// </summary>
+        public static void OnUserOptionsChanged()
+        {
+            EventHandler handler = UserOptionsChanged;
             if (handler != null)
             {
                 handler(null, EventArgs.Empty);

@@ -216,16 +216,12 @@ namespace Zalrilia.Apis.CommonControl.Quote
         /// <summary>Sets the number of sub-windows (panes - 1).</summary>
         public void SetViewWindons(int count) => ViewCount = count;
 
-        /// <summary>MA/BOLL become the main index; the others go to the sub-window under height y.</summary>
+        /// <summary>Puts the index in the sub-window under height y; MA/BOLL belong to the main window, whose index the forms set.</summary>
         public void ChangeChartIndex(IndexType type, int y)
         {
             string name = type == IndexType.WMS ? "WR" : type == IndexType.BRAR ? "BRAR" : type == IndexType.BOLL ? "BOLL" : type.ToString();
             Record("ChangeChartIndex", name, y);
-            if (type == IndexType.MA || type == IndexType.BOLL)
-            {
-                MainViewIndex = type == IndexType.MA ? MainIndex.MA : MainIndex.BB;
-            }
-            else if (SubWindowCount > 0)
+            if (type != IndexType.MA && type != IndexType.BOLL && SubWindowCount > 0)
             {
                 // The main window takes two shares of the height, each sub-window one.
                 int unit = Math.Max(1, ClientSize.Height / (SubWindowCount + 2));

@@ -45,6 +45,10 @@ namespace Zalrilia.Apis.Management
                 if (GoodsChangeManager.Contains(goods))
                 {
                     RequestGoodsChange(goods);
+                    if (goods.HasVolume)
+                    {
+                        RequestPriceVolume(goods);
+                    }
                 }
             }
             if (lastTiks.Count > 0)
