@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.Windows.Forms;
 using Xunit;
 using Zalrilia.Apis.CommonControl;
@@ -29,6 +30,19 @@ namespace QuoteView.Tests
         private static T Of<T>(Form form, Func<QuoteChart, T> read)
         {
             return Ui.Get(delegate { return read(Chart(form)); });
+        }
+
+        /// <summary>
+        /// Types the keys (xdotool's names) into the window as a user does, through the X
+        /// server, so that Alt and Control are held as on a keyboard.
+        /// </summary>
+        private static void Type(Form form, string keys)
+        {
+            long window = Ui.Get(() => (long)form.Handle);
+            using (Process xdotool = Process.Start("xdotool", "mousemove --window " + window + " 20 20 key " + keys))
+            {
+                xdotool.WaitForExit();
+            }
         }
 
         /// <summary>
@@ -194,16 +208,15 @@ namespace QuoteView.Tests
         }
 
         [Fact]
-        public void WizardGoodsResultOpensTheGoodsInTheWindow()
+        public void TypingOpensTheWizardAltDigitsDoNotAndItsGoodsOpensInTheWindow()
         {
             Form form = Open("2", "CU");
-            Form wizard = Wizard(form, 'Z');
-            Ui.Run(delegate
-            {
-                TextBox input = Find<TextBox>(wizard, "txtInput");
-                Assert.Equal("Z", input.Text);
-                input.AppendText("N");
-            });
+            Type(form, "alt+2 z n");
+            Form wizard = Ui.WaitForForm("KeysWizardForm");
+            TextBox input = Ui.Get(() => Find<TextBox>(wizard, "txtInput"));
+            Ui.WaitFor(() => input.Text.EndsWith("n", StringComparison.Ordinal));
+            Assert.Equal("zn", Ui.Get(() => input.Text));
+            Assert.Equal(1, Of(form, c => c.ViewCount));
             Press(wizard, Keys.Enter);
             Ui.WaitFor(delegate { return Chart(form).Goods == Goods("2", "ZN"); });
             Assert.Equal(2, Ui.Get(delegate { return ((QuoteViewForm)form).GoodsIndex; }));

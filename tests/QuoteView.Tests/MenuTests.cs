@@ -158,7 +158,7 @@ namespace QuoteView.Tests
                 Ui.Run(delegate
                 {
                     AddGoodsToViewManager.AddGoodsToList(main, second);
-                    typeof(Form).GetMethod("OnActivated", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { EventArgs.Empty });
+                    Raise(form, "OnActivated", EventArgs.Empty);
                 });
                 Assert.Equal("1,AUTD;2,ZN;", Ui.Get(() => chart.GetAddWars()));
 
@@ -276,12 +276,16 @@ namespace QuoteView.Tests
             {
                 Form form = Open("1", "AGTD");
                 QuoteChart chart = Chart(form);
+                PremissionHelper.ModulePremission = "029010,";
+                Form hk = Open("81", "02388");
                 Assert.Null(Entry(RightClick(form).Items, "btnInvestLog"));
+                Assert.Null(Entry(RightClick(hk).Items, "btnInvestLog"));
 
                 PremissionHelper.ModulePremission = "029010,030018,";
                 StartClick(form, "btnInvestLog");
                 SaveLog(chart, LogPrefix + "一");
-                Ui.WaitFor(() => Mark(chart, LogPrefix + "一") != null);
+                // Once the dialog is closed the window takes its marks away and loads them again.
+                Ui.WaitFor(() => !Application.OpenForms.OfType<InvestLogFrom>().Any(f => f.Visible) && Mark(chart, LogPrefix + "一") != null);
 
                 InvestLogMark mark = Ui.Get(() => Mark(chart, LogPrefix + "一"));
                 Ui.Start(() => Raise(chart, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, mark.Bounds.X + 2, mark.Bounds.Y + 2, 0)));
@@ -289,7 +293,6 @@ namespace QuoteView.Tests
                 Assert.Equal(LogPrefix + "一", Ui.Get(() => Find<TextBox>(browse, "txtCaption").Text));
                 Ui.Run(browse.Close);
 
-                Form hk = Open("81", "02388");
                 foreach (Form window in new[] { form, hk })
                 {
                     QuoteGoods goods = ((IQuoteViewOperate)window).MainGoods;

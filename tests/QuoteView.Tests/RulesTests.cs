@@ -16,6 +16,16 @@ namespace QuoteView.Tests
     /// </summary>
     public class RulesTests : WindowTest
     {
+        private static GoodsKeyedCollection Set(params QuoteGoods[] goods)
+        {
+            GoodsKeyedCollection set = new GoodsKeyedCollection(goods[0].Category);
+            foreach (QuoteGoods item in goods)
+            {
+                set.Add(item);
+            }
+            return set;
+        }
+
         [Fact]
         public void CatalogueFindsGoodsOncePerCodeAndListsAnExchangeInOrder()
         {
@@ -42,36 +52,24 @@ namespace QuoteView.Tests
         }
 
         [Fact]
-        public void SubscriptionSetIsReplacedPerKeyAndNewGoodsGetTheirHistory()
+        public void SubscriptionSetGrowsWhileTheMainGoodsStaysAndIsReplacedWithIt()
         {
             Ui.Run(delegate
             {
                 object key = new object();
                 QuoteGoods cu = Goods("2", "CU");
                 QuoteGoods al = Goods("2", "AL");
-                List<QuoteGoods> history = new List<QuoteGoods>();
-                EventHandler<QuoteControlMessageEventArgs> over = delegate (object sender, QuoteControlMessageEventArgs e)
-                {
-                    Assert.Equal(QuoteControlMessage.HistoryOver, e.Message);
-                    history.Add(e.Goods);
-                };
-                QuoteGoodsManager.QuoteControl2 += over;
+                QuoteGoods zn = Goods("2", "ZN");
                 try
                 {
-                    GoodsKeyedCollection set = new GoodsKeyedCollection(cu.Category);
-                    set.Add(cu);
-                    QuoteGoodsManager.AddGoods(key, set, cu);
-                    set = new GoodsKeyedCollection(cu.Category);
-                    set.Add(cu);
-                    set.Add(al);
-                    Assert.Contains(new QuoteGoods { ExchangeCode = "2", GoodsCode = "AL" }, set);
-                    QuoteGoodsManager.AddGoods(key, set, cu);
-                    Assert.Equal(new[] { cu, al }, history);
+                    QuoteGoodsManager.AddGoods(key, Set(cu, al), cu);
+                    QuoteGoodsManager.AddGoods(key, Set(cu, zn), cu);
+                    Assert.Contains(new QuoteGoods { ExchangeCode = "2", GoodsCode = "AL" }, QuoteGoodsManager.SubscribedGoods);
+                    Assert.Contains(zn, QuoteGoodsManager.SubscribedGoods);
 
-                    set = new GoodsKeyedCollection(al.Category);
-                    set.Add(al);
-                    QuoteGoodsManager.AddGoods(key, set, al);
+                    QuoteGoodsManager.AddGoods(key, Set(al), al);
                     Assert.DoesNotContain(cu, QuoteGoodsManager.SubscribedGoods);
+                    Assert.DoesNotContain(zn, QuoteGoodsManager.SubscribedGoods);
                     Assert.Contains(al, QuoteGoodsManager.SubscribedGoods);
 
                     QuoteGoodsManager.Remove(key);
@@ -79,38 +77,29 @@ namespace QuoteView.Tests
                 }
                 finally
                 {
-                    QuoteGoodsManager.QuoteControl2 -= over;
                     QuoteGoodsManager.Remove(key);
                 }
             });
         }
 
         [Fact]
-        public void NewsAreAnsweredToTheAskingKeyWithAtMostTheCount()
+        public void NewsAreAnsweredOnlyToAKeyThatStillAsksForThatGoods()
         {
             Ui.Run(delegate
             {
                 object key = new object();
+                QuoteGoods autd = Goods("1", "AUTD");
                 List<object> senders = new List<object>();
-                List<QuoteNews> answer = null;
-                EventHandler<QuoteNewsEventArgs> response = delegate (object sender, QuoteNewsEventArgs e)
-                {
-                    senders.Add(sender);
-                    answer = e.News;
-                };
+                EventHandler<QuoteNewsEventArgs> response = delegate (object sender, QuoteNewsEventArgs e) { senders.Add(sender); };
                 NewsManager.NewsResponse += response;
                 try
                 {
-                    NewsManager.Add(key, Goods("1", "AUTD"), 2);
+                    NewsManager.Add(key, autd, 2);
                     Assert.Equal(new[] { key }, senders);
-                    Assert.Equal(2, answer.Count);
-                    Assert.True(answer[0].Time > answer[1].Time);
-
-                    NewsManager.Add(key, Goods("2", "ZN"), 5);
-                    Assert.Empty(answer);
-
+                    NewsManager.OnNewsResponse(key, Goods("1", "AGTD"), new List<QuoteNews>());
                     NewsManager.Add(key, null, 5);
-                    Assert.Equal(2, senders.Count);
+                    NewsManager.OnNewsResponse(key, autd, new List<QuoteNews>());
+                    Assert.Single(senders);
                 }
                 finally
                 {

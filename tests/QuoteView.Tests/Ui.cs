@@ -15,6 +15,12 @@ namespace QuoteView.Tests
     {
         private static readonly Control m_Invoker;
 
+        /// <summary>
+        /// The exception a step or an event handler threw on the UI thread, until a test
+        /// reports it.
+        /// </summary>
+        private static Exception m_Error;
+
         static Ui()
         {
             ManualResetEvent ready = new ManualResetEvent(false);
@@ -23,6 +29,7 @@ namespace QuoteView.Tests
             {
                 invoker = new Control();
                 invoker.CreateControl();
+                Application.ThreadException += delegate (object sender, ThreadExceptionEventArgs e) { m_Error = e.Exception; };
                 ready.Set();
                 Application.Run();
             });
@@ -34,23 +41,14 @@ namespace QuoteView.Tests
         }
 
         /// <summary>
-        /// Runs the step on the UI thread and returns its result; its exception fails the test.
+        /// Runs the step on the UI thread and returns its result; its exception, or one thrown
+        /// on the UI thread before, fails the test.
         /// </summary>
         public static T Get<T>(Func<T> step)
         {
             T result = default(T);
-            Exception error = null;
-            m_Invoker.Invoke((MethodInvoker)delegate
-            {
-                try
-                {
-                    result = step();
-                }
-                catch (Exception e)
-                {
-                    error = e;
-                }
-            });
+            m_Invoker.Invoke(Guard(delegate { result = step(); }));
+            Exception error = Interlocked.Exchange(ref m_Error, null);
             if (error != null)
             {
                 throw new InvalidOperationException("UI step failed", error);
@@ -64,11 +62,27 @@ namespace QuoteView.Tests
         }
 
         /// <summary>
-        /// Starts the step on the UI thread without waiting, for steps that open a modal dialog.
+        /// Starts the step on the UI thread without waiting, for steps that open a modal dialog;
+        /// its exception fails the test's next step.
         /// </summary>
         public static void Start(Action step)
         {
-            m_Invoker.BeginInvoke(step);
+            m_Invoker.BeginInvoke(Guard(step));
+        }
+
+        private static MethodInvoker Guard(Action step)
+        {
+            return delegate
+            {
+                try
+                {
+                    step();
+                }
+                catch (Exception e)
+                {
+                    m_Error = e;
+                }
+            };
         }
 
         /// <summary>

@@ -23,14 +23,18 @@ namespace QuoteView.Tests
         }
 
         /// <summary>
-        /// Opens the goods as the client does and shows the window.
+        /// Opens the goods as the client does: the window is shown and activated. Without a
+        /// window manager (Xvfb) Activate raises no Activated; it is raised as a desktop would.
         /// </summary>
         protected static Form Open(string exchange, string code)
         {
             return Ui.Get(delegate
             {
-                Form form = QuoteViewManager.Open(Goods(exchange, code));
-                form.Show();
+                Form form = QuoteGoodsManager.Open(Goods(exchange, code));
+                if (Form.ActiveForm != form)
+                {
+                    Raise(form, "OnActivated", EventArgs.Empty);
+                }
                 return form;
             });
         }
@@ -58,7 +62,7 @@ namespace QuoteView.Tests
         /// </summary>
         protected static void Raise(Control control, string method, EventArgs e)
         {
-            typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new Type[] { e.GetType() }, null).Invoke(control, new object[] { e });
+            control.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new Type[] { e.GetType() }, null).Invoke(control, new object[] { e });
         }
 
         protected static void KeyDown(Form form, Keys keys)
