@@ -4,15 +4,14 @@ using System.Drawing;
 using System.Windows.Forms;
 using Zalrilia.Apis.Data;
 using Zalrilia.Apis.Management;
-using H = Zalrilia.Apis.CommonControl.QuotePanelHelper;
 
 namespace Zalrilia.Apis.CommonControl
 {
     /// <summary>News and related goods panel of the Hong Kong window.</summary>
     public class HKRelevance : UserControl
     {
-        private readonly ListView m_News = H.NewNewsList();
-        private readonly ListView m_Related = H.NewRelatedList("相关商品");
+        private readonly ListView m_News = QuotePanelHelper.NewNewsList();
+        private readonly ListView m_Related = QuotePanelHelper.NewRelatedList("相关商品");
         private QuoteGoods m_Goods;
         private QuoteGoods m_FocusGoods;
         private int m_VisibleNews;
@@ -22,12 +21,12 @@ namespace Zalrilia.Apis.CommonControl
             BackColor = Color.Black;
             ForeColor = Color.WhiteSmoke;
 
-            Controls.Add(H.NewSideBySide("tblBody", m_News, m_Related, 60));
+            Controls.Add(QuotePanelHelper.NewSideBySide("tblBody", m_News, m_Related, 60));
 
-            m_VisibleNews = H.RowsFitting(m_News);
+            m_VisibleNews = QuotePanelHelper.RowsFitting(m_News);
             m_News.Resize += delegate { CountVisibleNews(); };
-            H.OnGesture(m_News, false, p => H.RowAt(m_News, p), r => H.Raise(UrlClick, this, new UriEventArgs(((QuoteNews)r.Tag).Uri)));
-            H.OnGesture(m_Related, true, p => H.RowAt(m_Related, p), OnRelatedOpen);
+            m_News.MouseClick += new MouseEventHandler(m_News_MouseClick);
+            m_Related.DoubleClick += new EventHandler(m_Related_DoubleClick);
         }
 
         /// <summary>Raised on a click on a news row.</summary>
@@ -46,8 +45,8 @@ namespace Zalrilia.Apis.CommonControl
             set
             {
                 m_Goods = value;
-                H.ShowNews(m_News, null);
-                H.ShowRelated(m_Related, value == null ? null : QuoteCategoryManager.SelectRelatedGoods(value));
+                QuotePanelHelper.ShowNews(m_News, null);
+                QuotePanelHelper.ShowRelated(m_Related, value == null ? null : QuoteCategoryManager.SelectRelatedGoods(value));
                 FocusGoods = null;
             }
         }
@@ -74,28 +73,41 @@ namespace Zalrilia.Apis.CommonControl
 
         public void NewsClear()
         {
-            H.ShowNews(m_News, null);
+            QuotePanelHelper.ShowNews(m_News, null);
         }
 
         public void ResponseNews(List<QuoteNews> news)
         {
-            H.ShowNews(m_News, news);
+            QuotePanelHelper.ShowNews(m_News, news);
         }
 
         private void CountVisibleNews()
         {
-            int count = H.RowsFitting(m_News);
+            int count = QuotePanelHelper.RowsFitting(m_News);
             if (count != m_VisibleNews)
             {
                 m_VisibleNews = count;
-                H.Raise(VisibleNewsCountChanged, this);
+                QuotePanelHelper.Raise(VisibleNewsCountChanged, this);
             }
         }
 
-        private void OnRelatedOpen(ListViewItem row)
+        private void m_News_MouseClick(object sender, MouseEventArgs e)
         {
-            FocusGoods = (QuoteGoods)row.Tag;
-            H.Raise(FocusGoodsChanged, this);
+            ListViewItem row = e.Button == MouseButtons.Left ? QuotePanelHelper.RowAt(m_News, e.Location) : null;
+            if (row != null)
+            {
+                QuotePanelHelper.Raise(UrlClick, this, new UriEventArgs(((QuoteNews)row.Tag).Uri));
+            }
+        }
+
+        private void m_Related_DoubleClick(object sender, EventArgs e)
+        {
+            ListViewItem row = QuotePanelHelper.RowAt(m_Related, null);
+            if (row != null)
+            {
+                FocusGoods = (QuoteGoods)row.Tag;
+                QuotePanelHelper.Raise(FocusGoodsChanged, this);
+            }
         }
     }
 }

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Zalrilia.Apis.CommonControl.Quote;
 using Zalrilia.Apis.Data;
-using H = Zalrilia.Apis.CommonControl.QuotePanelHelper;
 
 namespace Zalrilia.Apis.CommonControl
 {
@@ -13,11 +12,11 @@ namespace Zalrilia.Apis.CommonControl
     /// </summary>
     public class PricePanel : UserControl
     {
-        private readonly Label m_Name = H.NewLabel("lblName", H.Blank, DockStyle.Fill);
-        private readonly Label m_Code = H.NewLabel("lblCode", "", DockStyle.Right);
+        private readonly Label m_Name = QuotePanelHelper.NewLabel("lblName", QuotePanelHelper.Blank, DockStyle.Fill);
+        private readonly Label m_Code = QuotePanelHelper.NewLabel("lblCode", "", DockStyle.Right);
         private readonly Label[] m_Fields;
-        private readonly ListView m_Trades = H.NewTradeList();
-        private readonly ListView m_PriceVolume = H.NewPriceVolumeList();
+        private readonly ListView m_Trades = QuotePanelHelper.NewTradeList();
+        private readonly ListView m_PriceVolume = QuotePanelHelper.NewPriceVolumeList();
         private QuoteGoods m_Goods;
 
         public PricePanel()
@@ -28,7 +27,7 @@ namespace Zalrilia.Apis.CommonControl
             m_Name.Font = new Font(Font, FontStyle.Bold);
             m_Code.Width = 80;
             m_Code.TextAlign = ContentAlignment.MiddleRight;
-            Panel header = H.NewHeader(24, m_Name, m_Code);
+            Panel header = QuotePanelHelper.NewHeader(24, m_Name, m_Code);
 
             TableLayoutPanel lists = new TableLayoutPanel { Name = "tblLists", Dock = DockStyle.Fill, ColumnCount = 1, RowCount = 4 };
             lists.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100));
@@ -36,21 +35,21 @@ namespace Zalrilia.Apis.CommonControl
             lists.RowStyles.Add(new RowStyle(SizeType.Percent, 60));
             lists.RowStyles.Add(new RowStyle(SizeType.Absolute, 20));
             lists.RowStyles.Add(new RowStyle(SizeType.Percent, 40));
-            lists.Controls.Add(H.NewLabel("lblTradesCaption", "成交明细", DockStyle.Fill), 0, 0);
+            lists.Controls.Add(QuotePanelHelper.NewLabel("lblTradesCaption", "成交明细", DockStyle.Fill), 0, 0);
             lists.Controls.Add(m_Trades, 0, 1);
-            lists.Controls.Add(H.NewLabel("lblPriceVolumeCaption", "价量分布", DockStyle.Fill), 0, 2);
+            lists.Controls.Add(QuotePanelHelper.NewLabel("lblPriceVolumeCaption", "价量分布", DockStyle.Fill), 0, 2);
             lists.Controls.Add(m_PriceVolume, 0, 3);
 
             // Docked controls are laid out from the last added: header on top, then the fields.
             Controls.Add(lists);
-            Controls.Add(H.NewFields("tblQuote", H.QuoteCaptions, H.QuoteNames, out m_Fields));
+            Controls.Add(QuotePanelHelper.NewFields("tblQuote", QuotePanelHelper.QuoteCaptions, QuotePanelHelper.QuoteNames, out m_Fields));
             Controls.Add(header);
 
-            H.OnGesture(m_Trades, true, p => m_Trades, l => OpenTradeDetail(TradeDetailType.Detail));
-            H.OnGesture(m_PriceVolume, true, p => m_PriceVolume, l => OpenTradeDetail(TradeDetailType.Stat));
+            m_Trades.DoubleClick += new EventHandler(m_Trades_DoubleClick);
+            m_PriceVolume.DoubleClick += new EventHandler(m_PriceVolume_DoubleClick);
             foreach (Control part in new Control[] { header, m_Name, m_Code })
             {
-                H.OnGesture(part, true, p => m_Name, c => H.Raise(RelevanceDetailOpen, this, new RelevanceExpress(m_Goods)));
+                part.DoubleClick += new EventHandler(header_DoubleClick);
             }
         }
 
@@ -72,7 +71,7 @@ namespace Zalrilia.Apis.CommonControl
                     m_PriceVolume.Items.Clear();
                 }
                 m_Goods = value;
-                m_Name.Text = value == null ? H.Blank : value.Name;
+                m_Name.Text = value == null ? QuotePanelHelper.Blank : value.Name;
                 m_Code.Text = value == null ? "" : value.GoodsCode;
                 RefreshGoods();
             }
@@ -81,52 +80,52 @@ namespace Zalrilia.Apis.CommonControl
         /// <summary>Shows the goods' quote fields again.</summary>
         public void RefreshGoods()
         {
-            H.ShowQuote(m_Fields, m_Goods, m_Goods == null ? 0 : m_Goods.Last);
+            QuotePanelHelper.ShowQuote(m_Fields, m_Goods, m_Goods == null ? 0 : m_Goods.Last);
         }
 
         /// <summary>Blanks the quote fields and the lists until the next data.</summary>
         public void QuoteClear()
         {
-            H.Clear(m_Fields);
+            QuotePanelHelper.Clear(m_Fields);
             m_Trades.Items.Clear();
             m_PriceVolume.Items.Clear();
         }
 
         public void SetPriceVolume(PriceVolumeRateEventArgs e)
         {
-            if (H.IsFor(m_Goods, e.Goods))
+            if (QuotePanelHelper.IsFor(m_Goods, e.Goods))
             {
-                H.ShowPriceVolume(m_PriceVolume, m_Goods, e.Volumes);
+                QuotePanelHelper.ShowPriceVolume(m_PriceVolume, m_Goods, e.Volumes);
             }
         }
 
         /// <summary>Shows the goods' trades of the day and its last price.</summary>
         public void UpdateTik(UpdateTikQuoteEventArgs e)
         {
-            if (H.IsFor(m_Goods, e.Goods))
+            if (QuotePanelHelper.IsFor(m_Goods, e.Goods))
             {
-                H.ShowTrades(m_Trades, m_Goods, e.Tiks);
-                H.ShowQuote(m_Fields, m_Goods, e.Tiks.Count > 0 ? e.Tiks[e.Tiks.Count - 1].Price : m_Goods.Last);
+                QuotePanelHelper.ShowTrades(m_Trades, m_Goods, e.Tiks);
+                QuotePanelHelper.ShowQuote(m_Fields, m_Goods, e.Tiks.Count > 0 ? e.Tiks[e.Tiks.Count - 1].Price : m_Goods.Last);
             }
         }
 
         /// <summary>Adds the newest trade and shows its price.</summary>
         public void UpdateLastTik(LastTikQuote tik)
         {
-            if (H.IsFor(m_Goods, tik.Goods))
+            if (QuotePanelHelper.IsFor(m_Goods, tik.Goods))
             {
-                H.AddTrade(m_Trades, m_Goods, tik);
-                H.ShowQuote(m_Fields, m_Goods, tik.Price);
+                QuotePanelHelper.AddTrade(m_Trades, m_Goods, tik);
+                QuotePanelHelper.ShowQuote(m_Fields, m_Goods, tik.Price);
             }
         }
 
         /// <summary>Shows 涨跌 and 涨幅 from the reply.</summary>
         public void SetGoodsChange(GoodsChangeDetailEventArgs e)
         {
-            if (H.IsFor(m_Goods, e.Goods))
+            if (QuotePanelHelper.IsFor(m_Goods, e.Goods))
             {
-                H.SetText(m_Fields[1], H.Signed(m_Goods, e.Change), H.ColorOf(e.Change));
-                H.SetText(m_Fields[2], H.Rate(e.ChangeRate), H.ColorOf(e.Change));
+                QuotePanelHelper.SetText(m_Fields[1], QuotePanelHelper.Signed(m_Goods, e.Change), QuotePanelHelper.ColorOf(e.Change));
+                QuotePanelHelper.SetText(m_Fields[2], QuotePanelHelper.Rate(e.ChangeRate), QuotePanelHelper.ColorOf(e.Change));
             }
         }
 
@@ -134,14 +133,30 @@ namespace Zalrilia.Apis.CommonControl
         public void UserOperationChange()
         {
             PerformLayout();
-            H.FitColumns(m_Trades);
-            H.FitColumns(m_PriceVolume);
+            QuotePanelHelper.FitColumns(m_Trades);
+            QuotePanelHelper.FitColumns(m_PriceVolume);
             Invalidate(true);
         }
 
         private void OpenTradeDetail(TradeDetailType type)
         {
-            H.Raise(TradeDetailOpen, this, new TradeDetailEventArgs(m_Goods, type));
+            QuotePanelHelper.Raise(TradeDetailOpen, this, new TradeDetailEventArgs(m_Goods, type));
+        }
+
+        private void m_Trades_DoubleClick(object sender, EventArgs e)
+        {
+            OpenTradeDetail(TradeDetailType.Detail);
+        }
+
+        private void m_PriceVolume_DoubleClick(object sender, EventArgs e)
+        {
+            OpenTradeDetail(TradeDetailType.Stat);
+        }
+
+        /// <summary>A double click on the header, the name or the code.</summary>
+        private void header_DoubleClick(object sender, EventArgs e)
+        {
+            QuotePanelHelper.Raise(RelevanceDetailOpen, this, new RelevanceExpress(m_Goods));
         }
     }
 }

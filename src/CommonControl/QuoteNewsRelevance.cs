@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using Zalrilia.Apis.CommonControl.Quote;
 using Zalrilia.Apis.Data;
 using Zalrilia.Apis.Management;
-using H = Zalrilia.Apis.CommonControl.QuotePanelHelper;
 
 namespace Zalrilia.Apis.CommonControl
 {
@@ -19,11 +18,11 @@ namespace Zalrilia.Apis.CommonControl
     {
         private const int HeaderHeight = 19;
 
-        private readonly Label m_Title = H.NewLabel("lblTitle", "相关资讯", DockStyle.Fill);
-        private readonly LinkLabel m_Relevance = H.NewRelevanceLink();
+        private readonly Label m_Title = QuotePanelHelper.NewLabel("lblTitle", "相关资讯", DockStyle.Fill);
+        private readonly LinkLabel m_Relevance = QuotePanelHelper.NewRelevanceLink();
         private readonly TableLayoutPanel m_Body;
-        private readonly ListView m_News = H.NewNewsList();
-        private readonly ListView m_Related = H.NewRelatedList("关联商品");
+        private readonly ListView m_News = QuotePanelHelper.NewNewsList();
+        private readonly ListView m_Related = QuotePanelHelper.NewRelatedList("关联商品");
         private QuoteGoods m_Goods;
         private List<QuoteGoods> m_RelatedGoods;
         private int m_VisibleNews;
@@ -35,15 +34,15 @@ namespace Zalrilia.Apis.CommonControl
             BackColor = Color.Black;
             ForeColor = Color.WhiteSmoke;
 
-            m_Body = H.NewSideBySide("tblBody", m_News, m_Related, 55);
+            m_Body = QuotePanelHelper.NewSideBySide("tblBody", m_News, m_Related, 55);
             Controls.Add(m_Body);
-            Controls.Add(H.NewHeader(HeaderHeight, m_Title, m_Relevance));
+            Controls.Add(QuotePanelHelper.NewHeader(HeaderHeight, m_Title, m_Relevance));
 
-            m_VisibleNews = H.RowsFitting(m_News);
+            m_VisibleNews = QuotePanelHelper.RowsFitting(m_News);
             m_News.Resize += delegate { CountVisibleNews(); };
-            H.OnGesture(m_News, false, p => H.RowAt(m_News, p), r => H.Raise(UrlClick, this, new UriEventArgs(((QuoteNews)r.Tag).Uri)));
-            H.OnGesture(m_Related, true, p => H.RowAt(m_Related, p), r => H.Raise(FocusedRowOpen, this));
-            H.OnGesture(m_Relevance, false, p => m_Relevance, l => H.Raise(RelevanceDetailOpen, this, new RelevanceExpress(m_Goods)));
+            m_News.MouseClick += new MouseEventHandler(m_News_MouseClick);
+            m_Related.DoubleClick += new EventHandler(m_Related_DoubleClick);
+            m_Relevance.LinkClicked += new LinkLabelLinkClickedEventHandler(m_Relevance_LinkClicked);
         }
 
         /// <summary>Raised when the related goods listed changed.</summary>
@@ -69,15 +68,15 @@ namespace Zalrilia.Apis.CommonControl
             {
                 m_Goods = value;
                 m_Title.Text = value == null ? "相关资讯" : value.Name + " 相关资讯";
-                H.ShowNews(m_News, null);
+                QuotePanelHelper.ShowNews(m_News, null);
                 List<QuoteGoods> related = value == null ? null : QuoteCategoryManager.SelectRelatedGoods(value);
                 bool changed = related == null || m_RelatedGoods == null
                     ? related != m_RelatedGoods : !related.SequenceEqual(m_RelatedGoods);
                 m_RelatedGoods = related;
-                H.ShowRelated(m_Related, related);
+                QuotePanelHelper.ShowRelated(m_Related, related);
                 if (changed)
                 {
-                    H.Raise(VisibleGoodsChanged, this);
+                    QuotePanelHelper.Raise(VisibleGoodsChanged, this);
                 }
             }
         }
@@ -99,7 +98,7 @@ namespace Zalrilia.Apis.CommonControl
         {
             get
             {
-                ListViewItem row = H.Current(m_Related);
+                ListViewItem row = QuotePanelHelper.Current(m_Related);
                 return row == null ? null : (QuoteGoods)row.Tag;
             }
         }
@@ -107,7 +106,7 @@ namespace Zalrilia.Apis.CommonControl
         /// <summary>Shows the news of the goods.</summary>
         public void ResponseNews(List<QuoteNews> news)
         {
-            H.ShowNews(m_News, news);
+            QuotePanelHelper.ShowNews(m_News, news);
         }
 
         /// <summary>Collapsed shows only the header line; Expanded gives the panel its height back.</summary>
@@ -137,8 +136,8 @@ namespace Zalrilia.Apis.CommonControl
         public void UserOperationChange()
         {
             PerformLayout();
-            H.FitColumns(m_News);
-            H.FitColumns(m_Related);
+            QuotePanelHelper.FitColumns(m_News);
+            QuotePanelHelper.FitColumns(m_Related);
             CountVisibleNews();
             Invalidate(true);
         }
@@ -148,7 +147,7 @@ namespace Zalrilia.Apis.CommonControl
         {
             if (e.Tiks.Count > 0)
             {
-                H.UpdateRelated(m_Related, e.Goods, e.Tiks[e.Tiks.Count - 1].Price);
+                QuotePanelHelper.UpdateRelated(m_Related, e.Goods, e.Tiks[e.Tiks.Count - 1].Price);
             }
         }
 
@@ -157,18 +156,40 @@ namespace Zalrilia.Apis.CommonControl
         {
             foreach (LastTikQuote tik in e.QuoteTiks)
             {
-                H.UpdateRelated(m_Related, tik.Goods, tik.Price);
+                QuotePanelHelper.UpdateRelated(m_Related, tik.Goods, tik.Price);
             }
         }
 
         private void CountVisibleNews()
         {
-            int count = H.RowsFitting(m_News);
+            int count = QuotePanelHelper.RowsFitting(m_News);
             if (m_State == RelevancePanelState.Expanded && count != m_VisibleNews)
             {
                 m_VisibleNews = count;
-                H.Raise(VisibleNewsCountChanged, this);
+                QuotePanelHelper.Raise(VisibleNewsCountChanged, this);
             }
+        }
+
+        private void m_News_MouseClick(object sender, MouseEventArgs e)
+        {
+            ListViewItem row = e.Button == MouseButtons.Left ? QuotePanelHelper.RowAt(m_News, e.Location) : null;
+            if (row != null)
+            {
+                QuotePanelHelper.Raise(UrlClick, this, new UriEventArgs(((QuoteNews)row.Tag).Uri));
+            }
+        }
+
+        private void m_Related_DoubleClick(object sender, EventArgs e)
+        {
+            if (QuotePanelHelper.RowAt(m_Related, null) != null)
+            {
+                QuotePanelHelper.Raise(FocusedRowOpen, this);
+            }
+        }
+
+        private void m_Relevance_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            QuotePanelHelper.Raise(RelevanceDetailOpen, this, new RelevanceExpress(m_Goods));
         }
     }
 }

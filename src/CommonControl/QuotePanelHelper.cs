@@ -7,7 +7,7 @@ using Zalrilia.Apis.Data;
 
 namespace Zalrilia.Apis.CommonControl
 {
-    /// <summary>Look, formatting and gesture wiring shared by the quote panels.</summary>
+    /// <summary>Look and formatting shared by the quote panels.</summary>
     internal static class QuotePanelHelper
     {
         /// <summary>Shown for a value not (yet) known.</summary>
@@ -407,41 +407,6 @@ namespace Zalrilia.Apis.CommonControl
                 row.Focused = true;
             }
             return row;
-        }
-
-        /// <summary>
-        /// Runs <paramref name="action"/> on the target of a user gesture on the control: when
-        /// <paramref name="twice"/> a double click, else a left click (on a link, a click of the
-        /// link). <paramref name="target"/> gets the mouse point (null for a double click or a
-        /// link) and returns null when nothing is hit.
-        /// </summary>
-        internal static void OnGesture<T>(Control control, bool twice, Func<Point?, T> target, Action<T> action) where T : class
-        {
-            Action<T> run = delegate (T hit)
-            {
-                if (hit != null)
-                {
-                    action(hit);
-                }
-            };
-            if (twice)
-            {
-                control.DoubleClick += delegate { run(target(null)); };
-            }
-            else if (control is LinkLabel)
-            {
-                ((LinkLabel)control).LinkClicked += delegate { run(target(null)); };
-            }
-            else
-            {
-                control.MouseClick += delegate (object sender, MouseEventArgs e)
-                {
-                    if (e.Button == MouseButtons.Left)
-                    {
-                        run(target(e.Location));
-                    }
-                };
-            }
         }
     }
 }

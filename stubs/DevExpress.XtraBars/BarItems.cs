@@ -62,7 +62,10 @@ namespace DevExpress.XtraBars
 
         internal void RaiseItemClick()
         {
-            ItemClick?.Invoke(this, new ItemClickEventArgs(this));
+            if (ItemClick != null)
+            {
+                ItemClick(this, new ItemClickEventArgs(this));
+            }
         }
     }
 
@@ -115,7 +118,10 @@ namespace DevExpress.XtraBars
             Checked = !old;
             if (Checked != old)
             {
-                CheckedChanged?.Invoke(this, new ItemClickEventArgs(this));
+                if (CheckedChanged != null)
+                {
+                    CheckedChanged(this, new ItemClickEventArgs(this));
+                }
             }
 
             RaiseItemClick();

@@ -38,7 +38,10 @@ namespace DevExpress.XtraBars
         /// </summary>
         public void ShowPopup(Point screenPoint)
         {
-            Popup?.Invoke(this, EventArgs.Empty);
+            if (Popup != null)
+            {
+                Popup(this, EventArgs.Empty);
+            }
 
             ContextMenuStrip?.Dispose();
             ContextMenuStrip = new ContextMenuStrip();

@@ -191,8 +191,14 @@ namespace Zalrilia.Apis.CommonControl.Quote
                 return;
             }
             m_CycleType = cyc;
-            CycleTypeChange?.Invoke(this, EventArgs.Empty);
-            ChangeMenuItem?.Invoke(this, EventArgs.Empty);
+            if (CycleTypeChange != null)
+            {
+                CycleTypeChange(this, EventArgs.Empty);
+            }
+            if (ChangeMenuItem != null)
+            {
+                ChangeMenuItem(this, EventArgs.Empty);
+            }
         }
 
         /// <summary>Switches to a K-line cycle.</summary>
@@ -423,7 +429,10 @@ namespace Zalrilia.Apis.CommonControl.Quote
             base.OnDoubleClick(e);
             IsZoom = !IsZoom;
             Invalidate();
-            IsZoomChanged?.Invoke(this, EventArgs.Empty);
+            if (IsZoomChanged != null)
+            {
+                IsZoomChanged(this, EventArgs.Empty);
+            }
         }
 
         protected override void OnPaint(PaintEventArgs e)

@@ -109,7 +109,13 @@ namespace Zalrilia.Apis.CommonControl.Quote
             }
         }
 
-        internal static void RaiseInvestLogClicked(QuoteChart chart, InvestLogArgs e) => InvestLogClicked?.Invoke(chart, e);
+        internal static void RaiseInvestLogClicked(QuoteChart chart, InvestLogArgs e)
+        {
+            if (InvestLogClicked != null)
+            {
+                InvestLogClicked(chart, e);
+            }
+        }
 
         private static string Key(string exch, string code) => exch + "," + code;
 

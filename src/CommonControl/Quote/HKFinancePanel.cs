@@ -1,7 +1,6 @@
 using System.Drawing;
 using System.Windows.Forms;
 using Zalrilia.Apis.Data;
-using H = Zalrilia.Apis.CommonControl.QuotePanelHelper;
 
 namespace Zalrilia.Apis.CommonControl.Quote
 {
@@ -25,7 +24,7 @@ namespace Zalrilia.Apis.CommonControl.Quote
         {
             BackColor = Color.Black;
             ForeColor = Color.WhiteSmoke;
-            Controls.Add(H.NewFields("tblFinance", m_Captions, m_Names, out m_Fields));
+            Controls.Add(QuotePanelHelper.NewFields("tblFinance", m_Captions, m_Names, out m_Fields));
         }
 
         /// <summary>The goods whose reference data is shown.</summary>
@@ -35,22 +34,22 @@ namespace Zalrilia.Apis.CommonControl.Quote
             set
             {
                 m_Goods = value;
-                H.Clear(m_Fields);
+                QuotePanelHelper.Clear(m_Fields);
                 if (value == null)
                 {
                     return;
                 }
                 Goods goods = value as Goods;
-                string sort = goods == null || (int)goods.Sort >= m_SortNames.Length ? H.Blank : m_SortNames[(int)goods.Sort];
+                string sort = goods == null || (int)goods.Sort >= m_SortNames.Length ? QuotePanelHelper.Blank : m_SortNames[(int)goods.Sort];
                 string[] texts =
                 {
                     value.Config == null ? null : value.Config.Name,
                     value.Config == null ? null : value.Config.TradeTime,
-                    value.Category, sort, H.Price(value, value.PriceStep), H.Price(value, value.PreClose)
+                    value.Category, sort, QuotePanelHelper.Price(value, value.PriceStep), QuotePanelHelper.Price(value, value.PreClose)
                 };
                 for (int i = 0; i < texts.Length; i++)
                 {
-                    m_Fields[i].Text = string.IsNullOrEmpty(texts[i]) ? H.Blank : texts[i];
+                    m_Fields[i].Text = string.IsNullOrEmpty(texts[i]) ? QuotePanelHelper.Blank : texts[i];
                 }
             }
         }
@@ -58,7 +57,7 @@ namespace Zalrilia.Apis.CommonControl.Quote
         /// <summary>Blanks the quote-derived field (previous close) until the goods is set again.</summary>
         public void QuoteClear()
         {
-            H.Clear(m_Fields[m_Fields.Length - 1]);
+            QuotePanelHelper.Clear(m_Fields[m_Fields.Length - 1]);
         }
     }
 }

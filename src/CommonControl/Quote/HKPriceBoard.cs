@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Globalization;
 using System.Windows.Forms;
 using Zalrilia.Apis.Data;
-using H = Zalrilia.Apis.CommonControl.QuotePanelHelper;
 
 namespace Zalrilia.Apis.CommonControl.Quote
 {
@@ -16,9 +15,9 @@ namespace Zalrilia.Apis.CommonControl.Quote
         private const int Levels = 5;
         private static readonly string[] m_Numbers = { "一", "二", "三", "四", "五" };
 
-        private readonly Label m_Title = H.NewLabel("lblTitle", "五档", DockStyle.Top);
-        private readonly ListView m_Board = H.NewList("lvBoard", new[] { "档位", "价格", "成交量" }, new[] { 3, 4, 4 }, 1);
-        private readonly Label m_LastTrade = H.NewLabel("lblLastTrade", "最新成交  " + H.Blank, DockStyle.Bottom);
+        private readonly Label m_Title = QuotePanelHelper.NewLabel("lblTitle", "五档", DockStyle.Top);
+        private readonly ListView m_Board = QuotePanelHelper.NewList("lvBoard", new[] { "档位", "价格", "成交量" }, new[] { 3, 4, 4 }, 1);
+        private readonly Label m_LastTrade = QuotePanelHelper.NewLabel("lblLastTrade", "最新成交  " + QuotePanelHelper.Blank, DockStyle.Bottom);
         private readonly Dictionary<decimal, long> m_Volumes = new Dictionary<decimal, long>();
         private QuoteGoods m_Goods;
         private LastTikQuote m_LastTik;
@@ -30,7 +29,7 @@ namespace Zalrilia.Apis.CommonControl.Quote
             for (int k = Levels; k >= -Levels; k--)
             {
                 string level = k > 0 ? "上" + m_Numbers[k - 1] : k < 0 ? "下" + m_Numbers[-k - 1] : "最新";
-                ListViewItem row = new ListViewItem(new[] { level, H.Blank, H.Blank });
+                ListViewItem row = new ListViewItem(new[] { level, QuotePanelHelper.Blank, QuotePanelHelper.Blank });
                 row.Name = "level" + k;
                 row.UseItemStyleForSubItems = false;
                 if (k == 0)
@@ -68,15 +67,15 @@ namespace Zalrilia.Apis.CommonControl.Quote
             m_LastTik = null;
             foreach (ListViewItem row in m_Board.Items)
             {
-                row.SubItems[1].Text = row.SubItems[2].Text = H.Blank;
+                row.SubItems[1].Text = row.SubItems[2].Text = QuotePanelHelper.Blank;
             }
-            H.SetText(m_LastTrade, "最新成交  " + H.Blank, H.Flat);
+            QuotePanelHelper.SetText(m_LastTrade, "最新成交  " + QuotePanelHelper.Blank, QuotePanelHelper.Flat);
         }
 
         /// <summary>Counts the volume at each price from the goods' trades of the day.</summary>
         public void UpdateTik(UpdateTikQuoteEventArgs e)
         {
-            if (!H.IsFor(m_Goods, e.Goods))
+            if (!QuotePanelHelper.IsFor(m_Goods, e.Goods))
             {
                 return;
             }
@@ -92,11 +91,11 @@ namespace Zalrilia.Apis.CommonControl.Quote
         /// <summary>Adds the newest trade, unless already counted, and centres the ladder on its price.</summary>
         public void UpdateLastTik(LastTikQuote tik)
         {
-            if (!H.IsFor(m_Goods, tik.Goods))
+            if (!QuotePanelHelper.IsFor(m_Goods, tik.Goods))
             {
                 return;
             }
-            if (!H.IsSameTrade(m_LastTik, tik))
+            if (!QuotePanelHelper.IsSameTrade(m_LastTik, tik))
             {
                 AddVolume(tik);
             }
@@ -127,18 +126,18 @@ namespace Zalrilia.Apis.CommonControl.Quote
                 long volume;
                 m_Volumes.TryGetValue(price, out volume);
                 ListViewItem row = m_Board.Items[i];
-                row.SubItems[1].Text = H.Price(m_Goods, price);
-                row.SubItems[1].ForeColor = H.ColorOf(price - m_Goods.PreClose);
+                row.SubItems[1].Text = QuotePanelHelper.Price(m_Goods, price);
+                row.SubItems[1].ForeColor = QuotePanelHelper.ColorOf(price - m_Goods.PreClose);
                 row.SubItems[2].Text = volume.ToString(CultureInfo.InvariantCulture);
             }
             m_Board.EndUpdate();
             if (m_LastTik == null)
             {
-                H.SetText(m_LastTrade, "最新成交  " + H.Blank, H.Flat);
+                QuotePanelHelper.SetText(m_LastTrade, "最新成交  " + QuotePanelHelper.Blank, QuotePanelHelper.Flat);
                 return;
             }
-            H.SetText(m_LastTrade, string.Format(CultureInfo.InvariantCulture, "最新成交  {0:HH:mm:ss}  {1}  {2}", m_LastTik.Time,
-                H.Price(m_Goods, m_LastTik.Price), m_LastTik.Volume), H.ColorOf(m_LastTik.Price - m_Goods.PreClose));
+            QuotePanelHelper.SetText(m_LastTrade, string.Format(CultureInfo.InvariantCulture, "最新成交  {0:HH:mm:ss}  {1}  {2}", m_LastTik.Time,
+                QuotePanelHelper.Price(m_Goods, m_LastTik.Price), m_LastTik.Volume), QuotePanelHelper.ColorOf(m_LastTik.Price - m_Goods.PreClose));
         }
     }
 }

@@ -1,15 +1,14 @@
 using System.Drawing;
 using System.Windows.Forms;
 using Zalrilia.Apis.Data;
-using H = Zalrilia.Apis.CommonControl.QuotePanelHelper;
 
 namespace Zalrilia.Apis.CommonControl.Quote
 {
     /// <summary>Price card of the Hong Kong window: name, code and the quote fields.</summary>
     public class HKPriceCard : UserControl
     {
-        private readonly Label m_Name = H.NewLabel("lblName", H.Blank, DockStyle.Top);
-        private readonly Label m_Code = H.NewLabel("lblCode", "", DockStyle.Top);
+        private readonly Label m_Name = QuotePanelHelper.NewLabel("lblName", QuotePanelHelper.Blank, DockStyle.Top);
+        private readonly Label m_Code = QuotePanelHelper.NewLabel("lblCode", "", DockStyle.Top);
         private readonly Label[] m_Fields;
         private QuoteGoods m_Goods;
 
@@ -20,7 +19,7 @@ namespace Zalrilia.Apis.CommonControl.Quote
             m_Name.Font = new Font(Font.FontFamily, 11f, FontStyle.Bold);
             m_Name.Height = 26;
             m_Code.ForeColor = Color.Silver;
-            Controls.Add(H.NewFields("tblQuote", H.QuoteCaptions, H.QuoteNames, out m_Fields));
+            Controls.Add(QuotePanelHelper.NewFields("tblQuote", QuotePanelHelper.QuoteCaptions, QuotePanelHelper.QuoteNames, out m_Fields));
             Controls.Add(m_Code);
             Controls.Add(m_Name);
         }
@@ -32,33 +31,33 @@ namespace Zalrilia.Apis.CommonControl.Quote
             set
             {
                 m_Goods = value;
-                m_Name.Text = value == null ? H.Blank : value.Name;
+                m_Name.Text = value == null ? QuotePanelHelper.Blank : value.Name;
                 m_Code.Text = value == null ? "" : value.GoodsCode;
-                H.ShowQuote(m_Fields, value, value == null ? 0 : value.Last);
+                QuotePanelHelper.ShowQuote(m_Fields, value, value == null ? 0 : value.Last);
             }
         }
 
         /// <summary>Blanks the quote fields until the next data.</summary>
         public void QuoteClear()
         {
-            H.Clear(m_Fields);
+            QuotePanelHelper.Clear(m_Fields);
         }
 
         /// <summary>Shows the quote fields with the last trade of the day as the last price.</summary>
         public void UpdatePriceCardTik(UpdateTikQuoteEventArgs e)
         {
-            if (H.IsFor(m_Goods, e.Goods))
+            if (QuotePanelHelper.IsFor(m_Goods, e.Goods))
             {
-                H.ShowQuote(m_Fields, m_Goods, e.Tiks.Count > 0 ? e.Tiks[e.Tiks.Count - 1].Price : m_Goods.Last);
+                QuotePanelHelper.ShowQuote(m_Fields, m_Goods, e.Tiks.Count > 0 ? e.Tiks[e.Tiks.Count - 1].Price : m_Goods.Last);
             }
         }
 
         /// <summary>Shows the quote fields with the trade's price as the last price.</summary>
         public void UpdatePriceCardLastTik(LastTikQuote tik)
         {
-            if (H.IsFor(m_Goods, tik.Goods))
+            if (QuotePanelHelper.IsFor(m_Goods, tik.Goods))
             {
-                H.ShowQuote(m_Fields, m_Goods, tik.Price);
+                QuotePanelHelper.ShowQuote(m_Fields, m_Goods, tik.Price);
             }
         }
     }

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Zalrilia.Apis.Data;
-using H = Zalrilia.Apis.CommonControl.QuotePanelHelper;
 
 namespace Zalrilia.Apis.CommonControl.Quote
 {
@@ -12,11 +11,11 @@ namespace Zalrilia.Apis.CommonControl.Quote
     /// </summary>
     public class PriceDetailTabControl : UserControl
     {
-        private readonly Label m_Change = H.NewLabel("lblChange", H.Blank, DockStyle.Fill);
-        private readonly LinkLabel m_Relevance = H.NewRelevanceLink();
+        private readonly Label m_Change = QuotePanelHelper.NewLabel("lblChange", QuotePanelHelper.Blank, DockStyle.Fill);
+        private readonly LinkLabel m_Relevance = QuotePanelHelper.NewRelevanceLink();
         private readonly TabControl m_Tabs = new TabControl();
-        private readonly ListView m_Trades = H.NewTradeList();
-        private readonly ListView m_PriceVolume = H.NewPriceVolumeList();
+        private readonly ListView m_Trades = QuotePanelHelper.NewTradeList();
+        private readonly ListView m_PriceVolume = QuotePanelHelper.NewPriceVolumeList();
         private QuoteGoods m_Goods;
         private bool m_History;
 
@@ -31,11 +30,11 @@ namespace Zalrilia.Apis.CommonControl.Quote
             m_Tabs.TabPages.Add(NewPage("tabPriceVolume", "价量分布", m_PriceVolume));
 
             Controls.Add(m_Tabs);
-            Controls.Add(H.NewHeader(20, m_Change, m_Relevance));
+            Controls.Add(QuotePanelHelper.NewHeader(20, m_Change, m_Relevance));
 
-            H.OnGesture(m_Trades, true, p => m_Trades, l => OpenTradeDetail(TradeDetailType.DetailTrade));
-            H.OnGesture(m_PriceVolume, true, p => m_PriceVolume, l => OpenTradeDetail(TradeDetailType.TradeAnalyse));
-            H.OnGesture(m_Relevance, false, p => m_Relevance, l => H.Raise(RelevanceDetailOpen, this, new RelevanceExpress(m_Goods)));
+            m_Trades.DoubleClick += new EventHandler(m_Trades_DoubleClick);
+            m_PriceVolume.DoubleClick += new EventHandler(m_PriceVolume_DoubleClick);
+            m_Relevance.LinkClicked += new LinkLabelLinkClickedEventHandler(m_Relevance_LinkClicked);
         }
 
         /// <summary>Raised on a double click in 成交明细 (DetailTrade) or 价量分布 (TradeAnalyse).</summary>
@@ -72,7 +71,7 @@ namespace Zalrilia.Apis.CommonControl.Quote
         {
             if (m_Goods == null || m_Goods.Last == 0)
             {
-                H.SetText(m_Change, m_Goods == null ? H.Blank : m_Goods.Name + "  " + H.Blank, H.Flat);
+                QuotePanelHelper.SetText(m_Change, m_Goods == null ? QuotePanelHelper.Blank : m_Goods.Name + "  " + QuotePanelHelper.Blank, QuotePanelHelper.Flat);
                 return;
             }
             decimal change = m_Goods.Last - m_Goods.PreClose;
@@ -81,34 +80,34 @@ namespace Zalrilia.Apis.CommonControl.Quote
 
         public void SetPriceVolume(PriceVolumeRateEventArgs e)
         {
-            if (H.IsFor(m_Goods, e.Goods))
+            if (QuotePanelHelper.IsFor(m_Goods, e.Goods))
             {
-                H.ShowPriceVolume(m_PriceVolume, m_Goods, e.Volumes);
+                QuotePanelHelper.ShowPriceVolume(m_PriceVolume, m_Goods, e.Volumes);
             }
         }
 
         /// <summary>Shows the goods' trades of the day.</summary>
         public void UpdateTik(UpdateTikQuoteEventArgs e)
         {
-            if (H.IsFor(m_Goods, e.Goods))
+            if (QuotePanelHelper.IsFor(m_Goods, e.Goods))
             {
-                H.ShowTrades(m_Trades, m_Goods, e.Tiks);
+                QuotePanelHelper.ShowTrades(m_Trades, m_Goods, e.Tiks);
             }
         }
 
         /// <summary>Adds the newest trade.</summary>
         public void UpdateLastTik(LastTikQuote tik)
         {
-            if (H.IsFor(m_Goods, tik.Goods))
+            if (QuotePanelHelper.IsFor(m_Goods, tik.Goods))
             {
-                H.AddTrade(m_Trades, m_Goods, tik);
+                QuotePanelHelper.AddTrade(m_Trades, m_Goods, tik);
             }
         }
 
         /// <summary>Shows the change line from the reply.</summary>
         public void SetGoodsChange(GoodsChangeDetailEventArgs e)
         {
-            if (H.IsFor(m_Goods, e.Goods))
+            if (QuotePanelHelper.IsFor(m_Goods, e.Goods))
             {
                 ShowChange(m_Goods.PreClose + e.Change, e.Change, e.ChangeRate);
             }
@@ -116,8 +115,8 @@ namespace Zalrilia.Apis.CommonControl.Quote
 
         private void ShowChange(decimal last, decimal change, decimal rate)
         {
-            H.SetText(m_Change, string.Format("{0}  {1}  {2}  {3}", m_Goods.Name, H.Price(m_Goods, last),
-                H.Signed(m_Goods, change), H.Rate(rate)), H.ColorOf(change));
+            QuotePanelHelper.SetText(m_Change, string.Format("{0}  {1}  {2}  {3}", m_Goods.Name, QuotePanelHelper.Price(m_Goods, last),
+                QuotePanelHelper.Signed(m_Goods, change), QuotePanelHelper.Rate(rate)), QuotePanelHelper.ColorOf(change));
         }
 
         private static TabPage NewPage(string name, string text, Control content)
@@ -132,7 +131,22 @@ namespace Zalrilia.Apis.CommonControl.Quote
 
         private void OpenTradeDetail(TradeDetailType type)
         {
-            H.Raise(TradeDetailOpen, this, new TradeDetailEventArgs(m_Goods, type));
+            QuotePanelHelper.Raise(TradeDetailOpen, this, new TradeDetailEventArgs(m_Goods, type));
+        }
+
+        private void m_Trades_DoubleClick(object sender, EventArgs e)
+        {
+            OpenTradeDetail(TradeDetailType.DetailTrade);
+        }
+
+        private void m_PriceVolume_DoubleClick(object sender, EventArgs e)
+        {
+            OpenTradeDetail(TradeDetailType.TradeAnalyse);
+        }
+
+        private void m_Relevance_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            QuotePanelHelper.Raise(RelevanceDetailOpen, this, new RelevanceExpress(m_Goods));
         }
     }
 }
