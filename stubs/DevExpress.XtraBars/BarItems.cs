@@ -116,12 +116,9 @@ namespace DevExpress.XtraBars
         {
             bool old = Checked;
             Checked = !old;
-            if (Checked != old)
+            if (Checked != old && CheckedChanged != null)
             {
-                if (CheckedChanged != null)
-                {
-                    CheckedChanged(this, new ItemClickEventArgs(this));
-                }
+                CheckedChanged(this, new ItemClickEventArgs(this));
             }
 
             RaiseItemClick();
