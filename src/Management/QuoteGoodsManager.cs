@@ -199,7 +199,7 @@ namespace Zalrilia.Apis.Management
 
     /// <summary>
     /// The goods whose change since the previous close each window follows; the quote server
-    /// pushes their change after every trade.
+    /// pushes their change, and the price/volume preview of those with volume, after every trade.
     /// </summary>
     public static class GoodsChangeManager
     {

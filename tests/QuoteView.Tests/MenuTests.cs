@@ -284,8 +284,9 @@ namespace QuoteView.Tests
                 PremissionHelper.ModulePremission = "029010,030018,";
                 StartClick(form, "btnInvestLog");
                 SaveLog(chart, LogPrefix + "一");
-                // Once the dialog is closed the window takes its marks away and loads them again.
-                Ui.WaitFor(() => !Application.OpenForms.OfType<InvestLogFrom>().Any(f => f.Visible) && Mark(chart, LogPrefix + "一") != null);
+                // Once the dialog is closed the window takes its marks away and loads them again:
+                // the mark is there when that is over.
+                Ui.WaitFor(() => Mark(chart, LogPrefix + "一") != null);
 
                 InvestLogMark mark = Ui.Get(() => Mark(chart, LogPrefix + "一"));
                 Ui.Start(() => Raise(chart, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, mark.Bounds.X + 2, mark.Bounds.Y + 2, 0)));
@@ -449,16 +450,21 @@ namespace QuoteView.Tests
             AddGoodsToViewManager.GetAddgoodsByKey(main).ForEach(goods => AddGoodsToViewManager.DeleteAddgoods(main, goods));
         }
 
-        /// <summary>Saves a log in the log dialog; returns the chart's mark captions right after the save.</summary>
+        /// <summary>
+        /// Saves a log in the log dialog and waits until the dialog is closed (so that the next
+        /// dialog is not opened inside it); returns the chart's mark captions right after the save.
+        /// </summary>
         private static List<string> SaveLog(QuoteChart chart, string caption)
         {
             Form dialog = Ui.WaitForForm("InvestLogFrom");
-            return Ui.Get(delegate
+            List<string> captions = Ui.Get(delegate
             {
                 Find<TextBox>(dialog, "txtCaption").Text = caption;
                 Find<Button>(dialog, "btnOK").PerformClick();
                 return chart.InvestLogMarks.Select(m => m.Caption).ToList();
             });
+            Ui.WaitFor(() => !dialog.Visible);
+            return captions;
         }
 
         private static InvestLogMark Mark(QuoteChart chart, string caption)
