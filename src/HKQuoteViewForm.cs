@@ -1463,29 +1463,31 @@ namespace Zalrilia.Apis.QuoteView
                 }
 
             }
-            AddGoodsToView addFrom = new AddGoodsToView();
-            if (System.Windows.Forms.DialogResult.OK == addFrom.ShowDialog(this))
+            using (AddGoodsToView addFrom = new AddGoodsToView())
             {
-                if (addFrom.SelectGoods != null)
+                if (System.Windows.Forms.DialogResult.OK == addFrom.ShowDialog(this))
                 {
-                    // A goods cannot be overlaid on itself, and a pair already recorded in
-                    // AddGoodsToViewManager is refused.
-                    if (quoteChart1.Goods.Equals(addFrom.SelectGoods))
+                    if (addFrom.SelectGoods != null)
                     {
-                        MessageBox.Show(this, "标的商品不能添加自己为叠加商品！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                        return;
-                    }
+                        // A goods cannot be overlaid on itself, and a pair already recorded in
+                        // AddGoodsToViewManager is refused.
+                        if (quoteChart1.Goods.Equals(addFrom.SelectGoods))
+                        {
+                            MessageBox.Show(this, "标的商品不能添加自己为叠加商品！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                            return;
+                        }
 
-                    if (AddGoodsToViewManager.IsExsitAddgoods(quoteChart1.Goods, addFrom.SelectGoods))
-                    {
-                        MessageBox.Show(this, "标的商品：" + quoteChart1.Goods.Name + "已经存在叠加商品：" + addFrom.SelectGoods.Name + "！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                        return;
-                    }
+                        if (AddGoodsToViewManager.IsExsitAddgoods(quoteChart1.Goods, addFrom.SelectGoods))
+                        {
+                            MessageBox.Show(this, "标的商品：" + quoteChart1.Goods.Name + "已经存在叠加商品：" + addFrom.SelectGoods.Name + "！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                            return;
+                        }
 
-                    // The pair is recorded in the manager before it is drawn, so AddGoodsToView
-                    // can restore it on re-activation.
-                    AddGoodsToViewManager.AddGoodsToList(quoteChart1.Goods, addFrom.SelectGoods);
-                    quoteChart1.AddGoodsToView(addFrom.SelectGoods);
+                        // The pair is recorded in the manager before it is drawn, so AddGoodsToView
+                        // can restore it on re-activation.
+                        AddGoodsToViewManager.AddGoodsToList(quoteChart1.Goods, addFrom.SelectGoods);
+                        quoteChart1.AddGoodsToView(addFrom.SelectGoods);
+                    }
                 }
             }
 

@@ -171,9 +171,6 @@ namespace Zalrilia.Apis.QuoteView
         {
             InitializeComponent();
             RegistEvent();
-            // The static refresh timer updates only the button stored here, so the countdown
-            // caption shows on the most recently constructed form.
-            btnTemp = btnRefreshChart;
         }
 
         #region PublicProperty
@@ -1606,6 +1603,15 @@ namespace Zalrilia.Apis.QuoteView
 
             btnRefreshChart.Enabled = false;
 
+            // The shared countdown shows on the button clicked last; a button that was counting
+            // down in another window is enabled again.
+            if (btnTemp != null && btnTemp != btnRefreshChart)
+            {
+                btnTemp.Caption = refreshChartCaption;
+                btnTemp.Enabled = true;
+            }
+            btnTemp = btnRefreshChart;
+
             if (!refreshChartTimer.Enabled)
             {
                 refreshChartTimer.Start();
@@ -1628,14 +1634,14 @@ namespace Zalrilia.Apis.QuoteView
         {
             refreshChartTimer.Interval = 1000;
             refreshChartTimer.Tick += new EventHandler(refreshChartTimer_Tick);
-            // Started once per process; with expireTime at 0 the first tick drops below zero and
-            // stops the timer.
+            // Started once per process; it ticks idle until a refresh button is clicked and stops
+            // when that countdown ends.
             refreshChartTimer.Start();
         }
 
         private static void refreshChartTimer_Tick(object sender, EventArgs e)
         {
-            // Nothing happens until some form has been constructed and stored its button.
+            // Nothing happens until a refresh button has been clicked and stored.
             if (btnTemp != null)
             {
                 expireTime--;
@@ -2266,32 +2272,34 @@ namespace Zalrilia.Apis.QuoteView
                 }
             }
 
-            AddGoodsToView form = new AddGoodsToView();
-            if (DialogResult.OK == form.ShowDialog(this))
+            using (AddGoodsToView form = new AddGoodsToView())
             {
-                //添加叠加商品
-                if (form.SelectGoods != null)
+                if (DialogResult.OK == form.ShowDialog(this))
                 {
-                    //不能叠加自身
-                    if (quoteChart1.Goods.Equals(form.SelectGoods))
+                    //添加叠加商品
+                    if (form.SelectGoods != null)
                     {
+                        //不能叠加自身
+                        if (quoteChart1.Goods.Equals(form.SelectGoods))
+                        {
 
-                        MessageBox.Show(this, "标的商品不能添加自己为叠加商品！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                        return;
+                            MessageBox.Show(this, "标的商品不能添加自己为叠加商品！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                            return;
+                        }
+
+
+                        //是否已经叠加相同的商品
+                        if (AddGoodsToViewManager.IsExsitAddgoods(quoteChart1.Goods, form.SelectGoods))
+                        {
+                            MessageBox.Show(this, "标的商品：" + quoteChart1.Goods.Name + "已经存在叠加商品：" + form.SelectGoods.Name + "！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                            return;
+                        }
+
+                        //记录并显示叠加商品
+                        AddGoodsToViewManager.AddGoodsToList(quoteChart1.Goods, form.SelectGoods);
+                        quoteChart1.AddGoodsToView(form.SelectGoods);
+
                     }
-
-
-                    //是否已经叠加相同的商品
-                    if (AddGoodsToViewManager.IsExsitAddgoods(quoteChart1.Goods, form.SelectGoods))
-                    {
-                        MessageBox.Show(this, "标的商品：" + quoteChart1.Goods.Name + "已经存在叠加商品：" + form.SelectGoods.Name + "！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                        return;
-                    }
-
-                    //记录并显示叠加商品
-                    AddGoodsToViewManager.AddGoodsToList(quoteChart1.Goods, form.SelectGoods);
-                    quoteChart1.AddGoodsToView(form.SelectGoods);
-
                 }
             }
         }
@@ -2730,7 +2738,7 @@ namespace Zalrilia.Apis.QuoteView
             // barAddToPlate
             // 
             this.barAddToPlate.Caption = "添加商品到";
-            this.barSubItem1.Name = "barAddToPlate";
+            this.barAddToPlate.Name = "barAddToPlate";
             // 
             // ckOline
             // 

@@ -239,6 +239,16 @@ namespace QuoteView.Tests
                 Ui.Run(() => expireTime.SetValue(null, 0));
                 Ui.WaitFor(() => item.Enabled);
                 Assert.Equal("刷新图表", Ui.Get(() => item.Caption));
+
+                // A window opened later leaves this one's countdown alone; a click there takes the
+                // countdown over and enables this button again.
+                Ui.Run(delegate { ApplicationOptions.Default.QuoteView.OpenMode = QuoteViewOpenMode.NewWindow; });
+                Form newer = Open("2", "AL");
+                Click(form, "btnRefreshChart");
+                Ui.WaitFor(() => item.Caption.StartsWith("刷新图表(", StringComparison.Ordinal));
+                Click(newer, "btnRefreshChart");
+                BarButtonItem newerItem = Part<BarButtonItem>(newer, "btnRefreshChart");
+                Ui.WaitFor(() => item.Enabled && newerItem.Caption.StartsWith("刷新图表(", StringComparison.Ordinal));
             }
             finally
             {
