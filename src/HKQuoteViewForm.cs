@@ -877,8 +877,7 @@ namespace Zalrilia.Apis.QuoteView
                             break;
                         case KeysWizardFilters.ChartIndex:
                             {
-                                string indexName = result.Value;
-                                quoteChart1.ChangeIndex(QuoteChart.FUN_CHANGE_STYLE_CYCLE, indexName, string.Empty);
+                                quoteChart1.ChangeIndex(QuoteChart.FUN_CHANGE_STYLE_CYCLE, result.Value, string.Empty);
                             }
 
                             break;
@@ -1454,9 +1453,8 @@ namespace Zalrilia.Apis.QuoteView
             string wars = quoteChart1.GetAddWars();
             if (!string.IsNullOrEmpty(wars))
             {
-                string fromat = wars.Substring(0, wars.Length - 1);
-                string[] fs = fromat.Split(';');
-                if (fs.Length == 3 || fs.Length > 3)
+                string[] fs = wars.Substring(0, wars.Length - 1).Split(';');
+                if (fs.Length >= 3)
                 {
                     MessageBox.Show(this, "叠加商品到达上限,不能再叠加!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;

@@ -755,7 +755,7 @@ namespace Zalrilia.Apis.QuoteView
             // passed.
             if (m_GoodsList == null || m_GoodsList.Length == 0)
             {
-                if ((object)MainGoods != null)
+                if (MainGoods != null)
                 {
                     m_GoodsList = QuoteCategoryManager.SelectGoodsExchangeRow(this.MainGoods);
 
@@ -1152,8 +1152,7 @@ namespace Zalrilia.Apis.QuoteView
                             quoteChart1.ChangeChartAnalyseCycle(cyc);
                             break;
                         case KeysWizardFilters.FuSheng:
-                            string wizardValue = wizard.Value;
-                            quoteChart1.ChangeIndex(Zalrilia.Apis.CommonControl.Quote.QuoteChart.FUN_CHANGE_STYLE_CYCLE, wizardValue, "");
+                            quoteChart1.ChangeIndex(Zalrilia.Apis.CommonControl.Quote.QuoteChart.FUN_CHANGE_STYLE_CYCLE, wizard.Value, "");
                             break;
                     }
                     e.Handled = true;
@@ -2174,12 +2173,10 @@ namespace Zalrilia.Apis.QuoteView
 
         private void SetConfiColor(object sender, ItemClickEventArgs e)
         {
-            int tag = 0;
             // Items without a Tag are ignored; the Tag must be a boxed int, or the cast throws.
             if (e.Item.Tag != null)
             {
-                tag = (int)e.Item.Tag;
-                quoteChart1.SetConfiColor(tag);
+                quoteChart1.SetConfiColor((int)e.Item.Tag);
             }
         }
 
@@ -2264,7 +2261,7 @@ namespace Zalrilia.Apis.QuoteView
                 // The trailing ';' is cut before splitting, so "A,1;B,2;C,3;" gives 3 entries and
                 // hits the limit of 3 overlays.
                 string[] wareArr = strEventWareArg.Substring(0, strEventWareArg.Length - 1).Split(';');
-                if (wareArr.Length == 3 || wareArr.Length > 3)
+                if (wareArr.Length >= 3)
                 //最多也只能叠加3个商品
                 {
                     MessageBox.Show(this, "叠加商品到达上限,不能再叠加!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
