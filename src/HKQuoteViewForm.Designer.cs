@@ -39,7 +39,7 @@ namespace Zalrilia.Apis.QuoteView
             this.btnKDJ = new DevExpress.XtraBars.BarButtonItem();
             this.btnMACD = new DevExpress.XtraBars.BarButtonItem();
             this.btnMTM = new DevExpress.XtraBars.BarButtonItem();
-            this.btnSPY = new DevExpress.XtraBars.BarButtonItem();
+            this.btnPSY = new DevExpress.XtraBars.BarButtonItem();
             this.btnRSI = new DevExpress.XtraBars.BarButtonItem();
             this.btnVOL = new DevExpress.XtraBars.BarButtonItem();
             this.btnWMS = new DevExpress.XtraBars.BarButtonItem();
@@ -89,7 +89,7 @@ namespace Zalrilia.Apis.QuoteView
             this.btnHKKDJ = new DevExpress.XtraBars.BarButtonItem();
             this.btnHKMACD = new DevExpress.XtraBars.BarButtonItem();
             this.btnHKMTM = new DevExpress.XtraBars.BarButtonItem();
-            this.btnHKSPY = new DevExpress.XtraBars.BarButtonItem();
+            this.btnHKPSY = new DevExpress.XtraBars.BarButtonItem();
             this.btnHKRSI = new DevExpress.XtraBars.BarButtonItem();
             this.btnHKVOL = new DevExpress.XtraBars.BarButtonItem();
             this.btnHKWMS = new DevExpress.XtraBars.BarButtonItem();
@@ -296,8 +296,8 @@ namespace Zalrilia.Apis.QuoteView
             this.btnMACD.Name = "btnMACD";
             this.btnMTM.Id = -1;
             this.btnMTM.Name = "btnMTM";
-            this.btnSPY.Id = -1;
-            this.btnSPY.Name = "btnSPY";
+            this.btnPSY.Id = -1;
+            this.btnPSY.Name = "btnPSY";
             this.btnRSI.Id = -1;
             this.btnRSI.Name = "btnRSI";
             this.btnVOL.Id = -1;
@@ -375,7 +375,7 @@ namespace Zalrilia.Apis.QuoteView
             this.btnHKKDJ,
             this.btnHKMACD,
             this.btnHKMTM,
-            this.btnHKSPY,
+            this.btnHKPSY,
             this.btnHKRSI,
             this.btnHKVOL,
             this.btnHKWMS,
@@ -566,7 +566,7 @@ namespace Zalrilia.Apis.QuoteView
             new DevExpress.XtraBars.LinkPersistInfo(this.btnHKKDJ),
             new DevExpress.XtraBars.LinkPersistInfo(this.btnHKMACD),
             new DevExpress.XtraBars.LinkPersistInfo(this.btnHKMTM),
-            new DevExpress.XtraBars.LinkPersistInfo(this.btnHKSPY),
+            new DevExpress.XtraBars.LinkPersistInfo(this.btnHKPSY),
             new DevExpress.XtraBars.LinkPersistInfo(this.btnHKRSI),
             new DevExpress.XtraBars.LinkPersistInfo(this.btnHKVOL),
             new DevExpress.XtraBars.LinkPersistInfo(this.btnHKWMS)});
@@ -607,12 +607,12 @@ namespace Zalrilia.Apis.QuoteView
             this.btnHKMTM.Name = "btnHKMTM";
             this.btnHKMTM.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnHKMTM_ItemClick);
             // 
-            // btnHKSPY
+            // btnHKPSY
             // 
-            this.btnHKSPY.Caption = "PSY";
-            this.btnHKSPY.Id = 23;
-            this.btnHKSPY.Name = "btnHKSPY";
-            this.btnHKSPY.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnHKSPY_ItemClick);
+            this.btnHKPSY.Caption = "PSY";
+            this.btnHKPSY.Id = 23;
+            this.btnHKPSY.Name = "btnHKPSY";
+            this.btnHKPSY.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnHKPSY_ItemClick);
             // 
             // btnHKRSI
             // 
@@ -1210,7 +1210,7 @@ namespace Zalrilia.Apis.QuoteView
         private DevExpress.XtraBars.BarButtonItem btnKDJ;
         private DevExpress.XtraBars.BarButtonItem btnMACD;
         private DevExpress.XtraBars.BarButtonItem btnMTM;
-        private DevExpress.XtraBars.BarButtonItem btnSPY;
+        private DevExpress.XtraBars.BarButtonItem btnPSY;
         private DevExpress.XtraBars.BarButtonItem btnRSI;
         private DevExpress.XtraBars.BarButtonItem btnVOL;
         private DevExpress.XtraBars.BarButtonItem btnWMS;
@@ -1262,7 +1262,7 @@ namespace Zalrilia.Apis.QuoteView
         private DevExpress.XtraBars.BarButtonItem btnHKKDJ;
         private DevExpress.XtraBars.BarButtonItem btnHKMACD;
         private DevExpress.XtraBars.BarButtonItem btnHKMTM;
-        private DevExpress.XtraBars.BarButtonItem btnHKSPY;
+        private DevExpress.XtraBars.BarButtonItem btnHKPSY;
         private DevExpress.XtraBars.BarButtonItem btnHKRSI;
         private DevExpress.XtraBars.BarButtonItem btnHKVOL;
         private DevExpress.XtraBars.BarButtonItem btnHKWMS;

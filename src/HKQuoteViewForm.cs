@@ -123,7 +123,7 @@ namespace Zalrilia.Apis.QuoteView
 
         public void OpenPrevGoods()
         {
-            ShowPreviewGoods();
+            ShowPrevGoods();
         }
 
         /// <summary>
@@ -622,7 +622,7 @@ namespace Zalrilia.Apis.QuoteView
         /// <summary>
         /// 往回寻找一只商品
         /// </summary>
-        private void ShowPreviewGoods()
+        private void ShowPrevGoods()
         {
             FindGoodsByIncrease(-1);
             // The detail form is closed after switching, because it belongs to the goods that was
@@ -789,7 +789,7 @@ namespace Zalrilia.Apis.QuoteView
 
                    
                     case Keys.PageUp://键盘方向键PageUp
-                        ShowPreviewGoods();
+                        ShowPrevGoods();
                         // Setting Handled keeps PageUp and PageDown from also reaching the focused
                         // control after the goods switch.
                         e.Handled = true;
@@ -1333,7 +1333,7 @@ namespace Zalrilia.Apis.QuoteView
             quoteChart1.ChangeChartIndex(IndexType.MTM, quoteChart1.RightMousePoint.Y);
         }
 
-        private void btnHKSPY_ItemClick(object sender, ItemClickEventArgs e)
+        private void btnHKPSY_ItemClick(object sender, ItemClickEventArgs e)
         {
             quoteChart1.ChangeChartIndex(IndexType.PSY, quoteChart1.RightMousePoint.Y);
         }
@@ -1566,7 +1566,7 @@ namespace Zalrilia.Apis.QuoteView
             }
             else
             {
-                ShowPreviewGoods();
+                ShowPrevGoods();
             }
         }
 

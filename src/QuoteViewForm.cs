@@ -118,7 +118,7 @@ namespace Zalrilia.Apis.QuoteView
 
         public void OpenPrevGoods()
         {
-            ShowPreviewGoods();
+            ShowPrevGoods();
         }
 
         /// <summary>
@@ -800,7 +800,7 @@ namespace Zalrilia.Apis.QuoteView
         /// <summary>
         /// 显示上一个商品
         /// </summary>
-        private void ShowPreviewGoods()
+        private void ShowPrevGoods()
         {
             // Wraps from the first row to the last: with 5 rows and index 0, the index becomes 5,
             // and stepping by -1 shows row 4.
@@ -1069,8 +1069,8 @@ namespace Zalrilia.Apis.QuoteView
             //页面链接跳转
             switch (e.KeyCode)
             {
-                case Keys.PageUp://ShowPreviewGoods
-                    ShowPreviewGoods();
+                case Keys.PageUp://ShowPrevGoods
+                    ShowPrevGoods();
                     // Marking paging keys as handled keeps KeyPress from treating them again.
                     e.Handled = true;
                     return;
@@ -1604,12 +1604,12 @@ namespace Zalrilia.Apis.QuoteView
 
             // The shared countdown shows on the button clicked last; a button that was counting
             // down in another window is enabled again.
-            if (btnTemp != null && btnTemp != btnRefreshChart)
+            if (countdownButton != null && countdownButton != btnRefreshChart)
             {
-                btnTemp.Caption = refreshChartCaption;
-                btnTemp.Enabled = true;
+                countdownButton.Caption = refreshChartCaption;
+                countdownButton.Enabled = true;
             }
-            btnTemp = btnRefreshChart;
+            countdownButton = btnRefreshChart;
 
             if (!refreshChartTimer.Enabled)
             {
@@ -1627,7 +1627,7 @@ namespace Zalrilia.Apis.QuoteView
         /// it.
         /// </summary>
         private static System.Windows.Forms.Timer refreshChartTimer = new System.Windows.Forms.Timer();
-        private static BarButtonItem btnTemp = null;
+        private static BarButtonItem countdownButton = null;
         private static int expireTime = 0;
         static QuoteViewForm()
         {
@@ -1641,19 +1641,19 @@ namespace Zalrilia.Apis.QuoteView
         private static void refreshChartTimer_Tick(object sender, EventArgs e)
         {
             // Nothing happens until a refresh button has been clicked and stored.
-            if (btnTemp != null)
+            if (countdownButton != null)
             {
                 expireTime--;
                 if (expireTime < 0)
                 {
                     refreshChartTimer.Stop();
-                    btnTemp.Caption = refreshChartCaption;
-                    btnTemp.Enabled = true;
+                    countdownButton.Caption = refreshChartCaption;
+                    countdownButton.Enabled = true;
                 }
                 else
                 {
-                    btnTemp.Enabled = false;
-                    btnTemp.Caption = refreshChartCaption + "(" + expireTime + ")";
+                    countdownButton.Enabled = false;
+                    countdownButton.Caption = refreshChartCaption + "(" + expireTime + ")";
                 }
             }
         }
@@ -1743,10 +1743,8 @@ namespace Zalrilia.Apis.QuoteView
         /// <summary>
         ///PSY附图指标
         /// </summary>
-        private void btnSPY_ItemClick(object sender, ItemClickEventArgs e)
+        private void btnPSY_ItemClick(object sender, ItemClickEventArgs e)
         {
-
-            // The PSY indicator is driven by the item named btnSPY.
             quoteChart1.ChangeChartIndex(IndexType.PSY, quoteChart1.RightMousePoint.Y);
         }
 
@@ -2404,7 +2402,7 @@ namespace Zalrilia.Apis.QuoteView
             }
             else
             {
-                this.ShowPreviewGoods();
+                this.ShowPrevGoods();
             }
 
         }
@@ -2572,7 +2570,7 @@ namespace Zalrilia.Apis.QuoteView
             this.btnKDJ = new DevExpress.XtraBars.BarButtonItem();
             this.btnMACD = new DevExpress.XtraBars.BarButtonItem();
             this.btnMTM = new DevExpress.XtraBars.BarButtonItem();
-            this.btnSPY = new DevExpress.XtraBars.BarButtonItem();
+            this.btnPSY = new DevExpress.XtraBars.BarButtonItem();
             this.btnRSI = new DevExpress.XtraBars.BarButtonItem();
             this.btnVOL = new DevExpress.XtraBars.BarButtonItem();
             this.btnWMS = new DevExpress.XtraBars.BarButtonItem();
@@ -2869,7 +2867,7 @@ namespace Zalrilia.Apis.QuoteView
             new DevExpress.XtraBars.LinkPersistInfo(this.btnKDJ),
             new DevExpress.XtraBars.LinkPersistInfo(this.btnMACD),
             new DevExpress.XtraBars.LinkPersistInfo(this.btnMTM),
-            new DevExpress.XtraBars.LinkPersistInfo(this.btnSPY),
+            new DevExpress.XtraBars.LinkPersistInfo(this.btnPSY),
             new DevExpress.XtraBars.LinkPersistInfo(this.btnRSI),
             new DevExpress.XtraBars.LinkPersistInfo(this.btnVOL),
             new DevExpress.XtraBars.LinkPersistInfo(this.btnWMS)});
@@ -2910,12 +2908,12 @@ namespace Zalrilia.Apis.QuoteView
             this.btnMTM.Name = "btnMTM";
             this.btnMTM.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnMTM_ItemClick);
             // 
-            // btnSPY
+            // btnPSY
             // 
-            this.btnSPY.Caption = "PSY";
-            this.btnSPY.Id = 69;
-            this.btnSPY.Name = "btnSPY";
-            this.btnSPY.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnSPY_ItemClick);
+            this.btnPSY.Caption = "PSY";
+            this.btnPSY.Id = 69;
+            this.btnPSY.Name = "btnPSY";
+            this.btnPSY.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnPSY_ItemClick);
             // 
             // btnRSI
             // 
@@ -3453,7 +3451,7 @@ namespace Zalrilia.Apis.QuoteView
             this.btnKDJ,
             this.btnMACD,
             this.btnMTM,
-            this.btnSPY,
+            this.btnPSY,
             this.btnRSI,
             this.btnVOL,
             this.btnWMS,
@@ -3623,7 +3621,7 @@ namespace Zalrilia.Apis.QuoteView
         private DevExpress.XtraBars.BarButtonItem btnKDJ;
         private DevExpress.XtraBars.BarButtonItem btnMACD;
         private DevExpress.XtraBars.BarButtonItem btnMTM;
-        private DevExpress.XtraBars.BarButtonItem btnSPY;
+        private DevExpress.XtraBars.BarButtonItem btnPSY;
         private DevExpress.XtraBars.BarButtonItem btnRSI;
         private DevExpress.XtraBars.BarButtonItem btnVOL;
         private DevExpress.XtraBars.BarButtonItem btnWMS;
